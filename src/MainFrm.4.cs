@@ -11,13 +11,6 @@ using System.Security.Cryptography;
 using System.Web;
 using System.Windows.Forms;
 using Un4seen.Bass;
-using Un4seen.Bass.AddOn.Enc;
-using Un4seen.Bass.AddOn.EncOpus;
-using Un4seen.Bass.AddOn.FLAC;
-using Un4seen.Bass.AddOn.Fx;
-using Un4seen.Bass.AddOn.Mix;
-using Un4seen.Bass.AddOn.Tags;
-using MiviVio.Srceen;
 
 namespace MiviVio
 {

@@ -11,8 +11,6 @@ using DSkin.DirectUI;
 using Newtonsoft.Json;
 using Un4seen.Bass;
 using System.Linq.Expressions;
-using MiviVio.DAO;
-using DSkin.Diagnostics;
 using System.Drawing.Drawing2D;
 using System.Runtime.ConstrainedExecution;
 using System.Security.Cryptography;
