@@ -352,9 +352,9 @@ namespace MiviVio
 
                 // These TagLib settings are static, so they apply to every file written afterwards
                 // in the process, not just this one.
-                Tag.DefaultVersion = 3;
-                Tag.ForceDefaultVersion = true;
-                Tag.DefaultEncoding = StringType.UTF8;
+                TagLib.Id3v2.Tag.DefaultVersion = 3;
+                TagLib.Id3v2.Tag.ForceDefaultVersion = true;
+                TagLib.Id3v2.Tag.DefaultEncoding = StringType.UTF8;
                 File tFile = File.Create(newFile);
                 if (tFile == null)
                 {
@@ -707,6 +707,7 @@ namespace MiviVio
                 Xl.XL_DelTempFile(taskInfo.TaskParam);
                 ControlThreadSafe(myDowngrid, new MethodInvoker(() =>
                 {
+                    _list.Remove(taskInfo);
                     myDowngrid.Rows.RemoveAt(index);
                 }));
             }

@@ -274,8 +274,8 @@ namespace MiviVio {
 
                             case 1:
                                 DateTime now = DateTime.Now;
-                                // When _srList holds one song, Next(0, 0) returns 0.
-                                Play(new Random(now.Millisecond).Next(0, _srList.Count - 1));
+                                // The upper bound of Next is exclusive, so every row can be picked.
+                                Play(new Random(now.Millisecond).Next(0, _srList.Count));
                                 break;
 
                             default:
@@ -538,7 +538,7 @@ namespace MiviVio {
         /// </summary>
         private void btnNext_MouseClick(object sender, DuiMouseEventArgs e) {
             if (_playMode == 1) {
-                Play(new Random(DateTime.Now.Millisecond).Next(0, _srList.Count - 1));
+                Play(new Random(DateTime.Now.Millisecond).Next(0, _srList.Count));
             } else {
                 var itemP = _currentPlayIndex + 1;
                 if (_srList.Count > itemP) {
