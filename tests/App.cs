@@ -39,7 +39,7 @@ namespace MiviVio.Tests
         private const BindingFlags Private = BindingFlags.NonPublic | BindingFlags.Instance;
 
         public readonly MainFrm Form;
-        private readonly Thread _thread;
+        private static readonly BlockingCollection<bool> Starts = new BlockingCollection<bool>();
 
         static App()
         {
@@ -55,6 +55,8 @@ namespace MiviVio.Tests
             }
             Environment.SetEnvironmentVariable("PATH", bin + ":" + Environment.GetEnvironmentVariable("PATH"));
 
+            // The service, the recording proxy and the program share this process's thread pool.
+            ThreadPool.SetMinThreads(32, 32);
             ServicePort = FreePort();
             Server = new MusicServer(ServicePort);
             Server.Start();
@@ -64,12 +66,33 @@ namespace MiviVio.Tests
             new Thread(RecordAndForward) { IsBackground = true }.Start();
             WebRequest.DefaultWebProxy = new WebProxy("127.0.0.1", ProxyPort);
             Application.ThreadException += (s, e) => { lock (Errors) Errors.Add(e.Exception); };
+            Thread ui = new Thread(RunStarts) { IsBackground = true };
+            ui.SetApartmentState(ApartmentState.STA);
+            ui.Start();
         }
 
-        private App(MainFrm form, Thread thread)
+        private App(MainFrm form)
         {
             Form = form;
-            _thread = thread;
+        }
+
+        /// <summary>
+        ///     The one UI thread, which runs Program.Main again for each start, as WinForms under Mono
+        ///     keeps its synchronization context on the first UI thread.
+        /// </summary>
+        private static void RunStarts()
+        {
+            foreach (bool start in Starts.GetConsumingEnumerable())
+            {
+                try
+                {
+                    typeof(MainFrm).Assembly.EntryPoint.Invoke(null, null);
+                }
+                catch (Exception ex)
+                {
+                    lock (Errors) Errors.Add(ex);
+                }
+            }
         }
 
         private static int FreePort()
@@ -91,7 +114,7 @@ namespace MiviVio.Tests
                 HttpListenerContext context = Proxy.GetContext();
                 ThreadPool.QueueUserWorkItem(a =>
                 {
-                    string url = context.Request.Url.AbsoluteUri;
+                    string url = context.Request.RawUrl;
                     Requests.Enqueue(url);
                     HttpWebRequest request = (HttpWebRequest)WebRequest.Create(url);
                     request.Proxy = new WebProxy("127.0.0.1", ServicePort);
@@ -139,13 +162,10 @@ namespace MiviVio.Tests
         {
             Settings.Default.Reload();
             Form[] existing = OpenForms();
-            Thread thread = new Thread(() => typeof(MainFrm).Assembly.EntryPoint.Invoke(null, null));
-            thread.SetApartmentState(ApartmentState.STA);
-            thread.IsBackground = true;
-            thread.Start();
+            Starts.Add(true);
             MainFrm form = null;
             WaitFor(() => (form = OpenForms().OfType<MainFrm>().FirstOrDefault(f => !existing.Contains(f))) != null && form.IsHandleCreated, "the main window");
-            App app = new App(form, thread);
+            App app = new App(form);
             if (waitLoaded)
             {
                 app.WaitLoaded();
@@ -164,17 +184,27 @@ namespace MiviVio.Tests
             {
                 Ui(() => Form.Close());
             }
-            _thread.Join(10000);
+            WaitFor(() => !OpenForms().Contains(Form), "the window to close");
         }
 
         public T Ui<T>(Func<T> function)
         {
-            return (T)Form.Invoke(function);
+            if (!Form.InvokeRequired)
+            {
+                return function();
+            }
+            IAsyncResult call = Form.BeginInvoke(function);
+            WaitFor(() => call.IsCompleted, "the UI thread");
+            return (T)Form.EndInvoke(call);
         }
 
         public void Ui(Action action)
         {
-            Form.Invoke(action);
+            Ui(() =>
+            {
+                action();
+                return true;
+            });
         }
 
         /// <summary>
@@ -367,23 +397,5 @@ namespace MiviVio.Tests
                 Thread.Sleep(100);
             }
         }
-    }
-
-    /// <summary>
-    ///     One program started for the tests that don't restart it.
-    /// </summary>
-    public sealed class AppFixture : IDisposable
-    {
-        public readonly App App = App.Start();
-
-        public void Dispose()
-        {
-            App.Dispose();
-        }
-    }
-
-    [CollectionDefinition("app")]
-    public class AppCollection : ICollectionFixture<AppFixture>
-    {
     }
 }

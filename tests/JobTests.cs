@@ -16,16 +16,20 @@ using Xunit;
 namespace MiviVio.Tests
 {
     /// <summary>
-    ///     One test for each job of the program, on one running program.
+    ///     One test for each job of the program, each on the program started afresh.
     /// </summary>
-    [Collection("app")]
-    public class JobTests
+    public class JobTests : IDisposable
     {
         private readonly App _app;
 
-        public JobTests(AppFixture fixture)
+        public JobTests()
         {
-            _app = fixture.App;
+            _app = App.Start();
+        }
+
+        public void Dispose()
+        {
+            _app.Dispose();
         }
 
         private List<SongResult> Songs => _app.Field<List<SongResult>>("_srList");
