@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
 using System.Net;
-using System.Runtime.InteropServices;
 
 namespace Un4seen.Bass
 {
@@ -60,19 +59,6 @@ namespace Un4seen.Bass
                 return Fail(web != null && web.Status == WebExceptionStatus.Timeout ? BASSError.BASS_ERROR_TIMEOUT : BASSError.BASS_ERROR_FILEOPEN, 0);
             }
             int start = Math.Max(0, Math.Min(offset, data.Length));
-            if (proc != null)
-            {
-                var pin = GCHandle.Alloc(data, GCHandleType.Pinned);
-                try
-                {
-                    proc(pin.AddrOfPinnedObject() + start, data.Length - start, user);
-                }
-                finally
-                {
-                    pin.Free();
-                }
-                proc(IntPtr.Zero, 0, user);
-            }
             int rate;
             long samples;
             if (!AudioProbe.Measure(data, start, out rate, out samples))

@@ -57,7 +57,7 @@ namespace Un4seen.Bass
     }
 
     /// <summary>
-    /// Gets a fetched stream's bytes, then a zero buffer and length at the end.
+    /// The download callback BASS_StreamCreateURL takes; the player passes none.
     /// </summary>
     public delegate void DOWNLOADPROC(IntPtr buffer, int length, IntPtr user);
 
@@ -90,11 +90,6 @@ namespace Un4seen.Bass
         public void Start()
         {
             _timer.Start();
-        }
-
-        public void Stop()
-        {
-            _timer.Stop();
         }
     }
 
