@@ -10,7 +10,7 @@ dotnet build src/MiviVio.csproj -nologo -v q
 mono stubs/MusicService/bin/Debug/net48/MusicService.exe "$port" &
 trap 'kill $!' EXIT
 
-export MONO_IOMAP=all http_proxy=http://127.0.0.1:$port
+export MONO_IOMAP=all http_proxy=http://127.0.0.1:$port PATH="$PWD/stubs/Explorer:$PATH"
 if [ -n "${DISPLAY:-}" ]; then
     mono src/bin/Debug/net48/MiviVio.exe
 else
