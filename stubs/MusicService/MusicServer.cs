@@ -33,12 +33,15 @@ namespace MusicService
         private readonly JObject _sources;
         private readonly int _pageSize;
         private readonly string _updates;
+        private readonly int _rate;
 
         /// <summary>
         ///     Loads the data files from <paramref name="dataDir"/>, or else from beside this assembly.
+        ///     With a <paramref name="rate"/> in KB per second, media is sent at that pace; 0 sends at once.
         /// </summary>
-        public MusicServer(int port, string dataDir = null)
+        public MusicServer(int port, string dataDir = null, int rate = 0)
         {
+            _rate = rate;
             string dir = dataDir ?? FindDataDir();
             JObject catalogue = JObject.Parse(File.ReadAllText(Path.Combine(dir, "catalogue.json"), Encoding.UTF8));
             _sources = (JObject)catalogue["Sources"];
@@ -119,6 +122,7 @@ namespace MusicService
         private void Serve(HttpListenerContext ctx)
         {
             HttpListenerResponse response = ctx.Response;
+            bool sending = false;
             try
             {
                 Uri url = ctx.Request.Url;
@@ -138,17 +142,39 @@ namespace MusicService
                 response.ContentLength64 = reply.Body.Length;
                 if (ctx.Request.HttpMethod != "HEAD")
                 {
-                    response.OutputStream.Write(reply.Body, 0, reply.Body.Length);
+                    sending = true;
+                    Send(response.OutputStream, reply.Body, host == "media.example" ? _rate : 0);
                 }
             }
             catch (Exception ex)
             {
                 Console.Error.WriteLine(ex.Message);
-                response.StatusCode = 500;
+                // Once the body is on its way the headers are sent: a client that left (a paused
+                // download) only ends this reply.
+                if (!sending)
+                {
+                    response.StatusCode = 500;
+                }
             }
             finally
             {
                 response.Close();
+            }
+        }
+
+        /// <summary>
+        ///     Writes body at once, or with a rate in KB per second, in chunks of a tenth of a second.
+        /// </summary>
+        private static void Send(Stream output, byte[] body, int rate)
+        {
+            int chunk = rate > 0 ? Math.Max(1, rate * 1024 / 10) : Math.Max(1, body.Length);
+            for (int at = 0; at < body.Length; at += chunk)
+            {
+                if (at > 0)
+                {
+                    Thread.Sleep(100);
+                }
+                output.Write(body, at, Math.Min(chunk, body.Length - at));
             }
         }
 

@@ -1,4 +1,4 @@
-// Stand-in for the music sites behind the source menu: starts the stub service on a port given on the command line.
+// Stand-in for the music sites behind the source menu: starts the stub service on a port (and at a media rate) given on the command line.
 using System;
 using System.Threading;
 
@@ -6,22 +6,23 @@ namespace MusicService
 {
     /// <summary>
     ///     Runs the stub service until the process is killed.
-    ///     Usage: mono MusicService.exe PORT, then send requests through it as an HTTP proxy.
+    ///     Usage: mono MusicService.exe PORT [KB_PER_SECOND], then send requests through it as an HTTP proxy.
     /// </summary>
     public static class Program
     {
         /// <summary>
-        ///     Starts the service on args[0] (default 8080), prints one line and waits forever.
+        ///     Starts the service on args[0] (default 8080), sending media at args[1] KB per second
+        ///     (default: at once), prints one line and waits forever.
         /// </summary>
         public static int Main(string[] args)
         {
-            int port = 8080;
-            if (args.Length > 0 && !int.TryParse(args[0], out port))
+            int port = 8080, rate = 0;
+            if ((args.Length > 0 && !int.TryParse(args[0], out port)) || (args.Length > 1 && !int.TryParse(args[1], out rate)))
             {
-                Console.Error.WriteLine("usage: MusicService PORT");
+                Console.Error.WriteLine("usage: MusicService PORT [KB_PER_SECOND]");
                 return 2;
             }
-            MusicServer server = new MusicServer(port);
+            MusicServer server = new MusicServer(port, null, rate);
             server.Start();
             Console.WriteLine("MusicService listening on port " + port +
                               " (proxy for music-api.example, media.example, updates.example)");
