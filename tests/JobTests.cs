@@ -229,6 +229,24 @@ namespace MiviVio.Tests
         }
 
         [Fact]
+        public void NothingLiesOverTheModeAndMuteButtonsOrTheSongNameBesideTheCover()
+        {
+            _app.Ui(() =>
+            {
+                Control bar = _app.Field<Control>("panelBtm");
+                foreach (string button in new[] { "btnChangeMode", "btnVolume" })
+                {
+                    DuiBaseControl dui = _app.Field<DuiBaseControl>(button);
+                    Point centre = new Point(bar.Left + dui.Location.X + dui.Size.Width / 2, bar.Top + dui.Location.Y + dui.Size.Height / 2);
+                    Assert.Same(bar, _app.Form.GetChildAtPoint(centre));
+                }
+                DuiBaseControl label = _app.Field<DuiBaseControl>("labSongName");
+                Rectangle name = new Rectangle(bar.Left + label.Location.X, bar.Top + label.Location.Y, label.Size.Width, label.Size.Height);
+                Assert.False(_app.Field<Control>("picSong").Bounds.IntersectsWith(name));
+            });
+        }
+
+        [Fact]
         public void CopyPutsTheChosenNameOrLinkOnTheClipboard()
         {
             Source("wy");

@@ -15,13 +15,34 @@ namespace DSkin.Controls
     }
 
     /// <summary>
-    /// A TabControl with skin settings; accepts transparent and translucent BackColors.
+    /// A TabControl with skin settings; accepts transparent and translucent BackColors. Its tab
+    /// headers are not drawn: the pages are switched by the program, and the strip beside them
+    /// shows the selected page's background.
     /// </summary>
     public class DSkinTabControl : TabControl
     {
         public DSkinTabControl()
         {
-            SetStyle(ControlStyles.SupportsTransparentBackColor, true);
+            // With UserPaint, Mono leaves the painting to OnPaint instead of drawing the headers.
+            SetStyle(ControlStyles.SupportsTransparentBackColor | ControlStyles.UserPaint, true);
+        }
+
+        protected override void OnPaint(PaintEventArgs e)
+        {
+            base.OnPaint(e);
+            if (SelectedTab != null)
+            {
+                DirectUI.DuiBaseControl.Fill(e.Graphics, SelectedTab.BackColor, ClientRectangle);
+            }
+        }
+
+        /// <summary>
+        /// Repaints the whole strip, as Mono invalidates only the headers of the two pages.
+        /// </summary>
+        protected override void OnSelectedIndexChanged(System.EventArgs e)
+        {
+            base.OnSelectedIndexChanged(e);
+            Invalidate();
         }
 
         public bool BitmapCache { get; set; }
