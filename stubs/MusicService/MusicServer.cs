@@ -167,7 +167,7 @@ namespace MusicService
         /// </summary>
         private static void Send(Stream output, byte[] body, int rate)
         {
-            int chunk = rate > 0 ? Math.Max(1, rate * 1024 / 10) : Math.Max(1, body.Length);
+            int chunk = rate > 0 ? rate * 1024 / 10 : body.Length;
             for (int at = 0; at < body.Length; at += chunk)
             {
                 if (at > 0)
