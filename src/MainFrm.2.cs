@@ -276,7 +276,7 @@ namespace MiviVio
                 else
                 {
                     subTitle = "song";
-                    id = Regex.Match(_searchText, "(?<=album/)\\d+").Value;
+                    id = Regex.Match(_searchText, "(?<=song/)\\d+").Value;
                 }
             }
             else if (_searchText.Contains("duomi.com/"))
@@ -427,7 +427,7 @@ namespace MiviVio
         private void mySearchGrid_CellContentDoubleClick(object sender, DataGridViewCellEventArgs e)
         {
             int index = e.RowIndex;
-            if (_srList.Count <= index || index < 0)
+            if (_srList == null || _srList.Count <= index || index < 0)
                 return;
             // These two types are opened in the browser through SqUrl instead of being played.
             if (_srList[index].Type == "bdy" || _srList[index].Type == "yyt")
@@ -597,7 +597,7 @@ namespace MiviVio
         /// </summary>
         private void picSong_Click(object sender, EventArgs e)
         {
-            if (_srList.Count > 0)
+            if (_srList?.Count > 0)
             {
                 if (_srList[_currentPlayIndex] != null && !string.IsNullOrEmpty(_srList[_currentPlayIndex].PicUrl))
                 {
@@ -671,7 +671,7 @@ namespace MiviVio
         /// </summary>
         private void nextPageMenuItem_Click(object sender, EventArgs e)
         {
-            if (_srList.Count < 0) return;
+            if (_srList == null || _srList.Count <= 0) return;
             _pageIndex++;
             if (_searchText.Contains(".app-echo.com/channel"))
                 _searchText = "http://www.app-echo.com/channel/" +
@@ -685,6 +685,7 @@ namespace MiviVio
         {
             ToolStripMenuItem item = (ToolStripMenuItem)sender;
             // The first column holds the one-based number written by LoadResultsToDgv.
+            if (Convert.ToString(mySearchGrid.SelectedRows[0].Cells[0].Value) == "") return;
             int index = Convert.ToInt32(mySearchGrid.SelectedRows[0].Cells[0].Value) - 1;
             SongResult sr = _srList[index];
             if (sr == null) return;
@@ -747,6 +748,8 @@ namespace MiviVio
             {
                 foreach (DataGridViewRow grdvr in mySearchGrid.Rows)
                 {
+                    // The no-results row has an empty first cell and no song behind it.
+                    if (Convert.ToString(grdvr.Cells[0].Value) == "") continue;
                     int index = Convert.ToInt32(grdvr.Cells[0].Value) - 1;
                     // A "bdy" or "yyt" row ends the whole loop, so later rows are not queued.
                     if (_srList[index].Type == "bdy" || _srList[index].Type == "yyt")
@@ -763,6 +766,7 @@ namespace MiviVio
             {
                 foreach (DataGridViewRow grdvr in mySearchGrid.SelectedRows)
                 {
+                    if (Convert.ToString(grdvr.Cells[0].Value) == "") continue;
                     int index = Convert.ToInt32(grdvr.Cells[0].Value) - 1;
                     if (_srList[index].Type == "bdy" || _srList[index].Type == "yyt")
                     {
@@ -779,6 +783,7 @@ namespace MiviVio
         /// </summary>
         private void searchArtistMenuItem_Click(object sender, EventArgs e)
         {
+            if (Convert.ToString(mySearchGrid.SelectedRows[0].Cells[0].Value) == "") return;
             int index = Convert.ToInt32(mySearchGrid.SelectedRows[0].Cells[0].Value) - 1;
             SongResult sr = _srList[index];
             if (sr == null) return;
@@ -797,6 +802,7 @@ namespace MiviVio
         /// </summary>
         private void searchAlbumMenuItem_Click(object sender, EventArgs e)
         {
+            if (Convert.ToString(mySearchGrid.SelectedRows[0].Cells[0].Value) == "") return;
             int index = Convert.ToInt32(mySearchGrid.SelectedRows[0].Cells[0].Value) - 1;
             SongResult srResult = _srList[index];
             // A missing or "0" album id means there is no album to look up.

@@ -367,7 +367,7 @@ namespace MiviVio
 
                 // Ogg and APE files get only basic ID3v1 fields, with no cover, publisher or
                 // lyrics.
-                if (newFile.Contains("ogg") || newFile.Contains("ape"))
+                if (newFile.EndsWith(".ogg") || newFile.EndsWith(".ape"))
                 {
                     TagLib.Tag item = tFile.GetTag(TagTypes.Id3v1, true);
                     if (!string.IsNullOrEmpty(taskInfo.SrResult.SongName))
@@ -720,7 +720,8 @@ namespace MiviVio
         /// <param name="e"></param>
         private void myDownHistory_CellMouseDoubleClick(object sender, DataGridViewCellMouseEventArgs e)
         {
-            // Column 3 holds the folder added to the history after a move.
+            // Column 3 holds the folder added to the history after a move. The header row is -1.
+            if (e.RowIndex < 0) return;
             string path = myDownHistory.Rows[e.RowIndex].Cells[3].Value.ToString();
             if (Directory.Exists(path))
             {

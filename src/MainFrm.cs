@@ -537,6 +537,9 @@ namespace MiviVio {
         /// and wraps to 0 after the last song.
         /// </summary>
         private void btnNext_MouseClick(object sender, DuiMouseEventArgs e) {
+            if (_srList.Count <= 0) {
+                return;
+            }
             if (_playMode == 1) {
                 Play(new Random(DateTime.Now.Millisecond).Next(0, _srList.Count));
             } else {

@@ -121,6 +121,7 @@ namespace MiviVio.Tests
                 { "http://music.baidu.com/songlist/5500001", "8800001 8800003 8800004" },
                 { "http://y.qq.com/#type=song&id=002TuV8wXyZ1aB", "002TuV8wXyZ1aB" },
                 { "http://v.yinyuetai.com/video/2340001", "2340001" },
+                { "http://www.kugou.com/song/32100001.html", "32100001" },
             };
             foreach (var link in links)
             {
@@ -135,6 +136,12 @@ namespace MiviVio.Tests
         [Fact]
         public void PagingMovesThroughKeywordResultsAndEchoChannels()
         {
+            // With nothing found, or before any search, there is no next page.
+            _app.Menu("gridMenu", "下一页");
+            _app.Search("没有这首歌");
+            _app.Menu("gridMenu", "下一页");
+            Assert.Equal(1, _app.Field<int>("_pageIndex"));
+
             Source("wy");
             _app.Search("love");
             Assert.Equal(5, _app.RowCount("mySearchGrid"));
@@ -171,6 +178,13 @@ namespace MiviVio.Tests
         [Fact]
         public void PlayerControlsPauseSkipCycleModesSeekAndSetTheVolume()
         {
+            // Before any search, Next has no song to play in any mode.
+            while (Text("labPlayMode") != "随机播放")
+            {
+                ClickBar("btnChangeMode");
+            }
+            ClickBar("btnNext");
+            Assert.Equal("欢迎使用音乐间谍", Text("labSongName"));
             Source("wy");
             _app.Search("love");
             while (Text("labPlayMode") != "顺序播放")
@@ -249,6 +263,12 @@ namespace MiviVio.Tests
         [Fact]
         public void CopyPutsTheChosenNameOrLinkOnTheClipboard()
         {
+            _app.Search("没有这首歌");
+            _app.Select("mySearchGrid", 0);
+            _app.Ui(() => Clipboard.SetText("之前的文字"));
+            _app.Menu("gridMenu", "复制全名");
+            Assert.Equal("之前的文字", _app.Ui(() => Clipboard.GetText()));
+
             Source("wy");
             _app.Search("love");
             _app.Select("mySearchGrid", 0);
@@ -269,6 +289,12 @@ namespace MiviVio.Tests
         [Fact]
         public void SearchTheArtistOrTheAlbumOfTheSelectedRow()
         {
+            _app.Search("没有这首歌");
+            _app.Select("mySearchGrid", 0);
+            _app.Menu("gridMenu", "搜索艺术家");
+            _app.Menu("gridMenu", "搜索这张专辑");
+            Assert.Equal("没有这首歌", _app.Field<string>("_searchText"));
+
             Source("wy");
             _app.Search("love");
             _app.Select("mySearchGrid", 0);
@@ -290,12 +316,19 @@ namespace MiviVio.Tests
         [Fact]
         public void QuickDownloadLandsRenamedAndTaggedWithCoverLyricsAndHistory()
         {
-            string folder = NewFolder("quick");
+            string folder = NewFolder("mixtapes");
             Check("rdbDownBase", true);
             Check("rdbNameAuto", true);
             Check("rdbDown320", true);
             Check("chbDownPic", true);
             Check("chbDownLrc", true);
+            // The no-results row queues nothing, whichever way it is downloaded.
+            _app.Search("没有这首歌");
+            _app.Select("mySearchGrid", 0);
+            _app.Menu("gridMenu", "128K优先");
+            _app.Menu("gridMenu", "低品质128K");
+            Assert.Equal(0, _app.RowCount("myDowngrid"));
+
             Source("wy");
             _app.Search("love");
             int history = _app.RowCount("myDownHistory");

@@ -70,7 +70,7 @@ namespace MiviVio.Tests
                 { "http://www.kugou.com/yy/album/single/536001.html", "kg album 536001" },
                 { "http://www.kugou.com/yy/singer/home/3520.html", "kg artist 3520" },
                 { "http://www.kugou.com/yy/special/single/108001.html", "kg collect 108001" },
-                { "http://www.kugou.com/song/3n1d2f.html", "kg song " },
+                { "http://www.kugou.com/song/32100001.html", "kg song 32100001" },
                 { "http://www.duomi.com/album?id=9200001", "dm album 9200001" },
                 { "http://www.duomi.com/singer?id=9300001", "dm artist 9300001" },
                 { "http://www.duomi.com/taoge?id=9400001", "dm collect 9400001" },
