@@ -448,6 +448,8 @@ namespace MiviVio
             string type = "sq";
             if (rdbListen128.Checked)
                 type = "lq";
+            if (rdbListen192.Checked)
+                type = "hq";
             if (rdbListen320.Checked)
                 type = "sq";
             if (rdbListenws.Checked)
@@ -867,12 +869,12 @@ namespace MiviVio
                 {
                     if (!string.IsNullOrEmpty(srResult.PicUrl))
                     {
-                        string filename = Path.Combine(mydir.FullName, (srResult.SongId) + ".jpg");
+                        string filename = Path.Combine(mydir.FullName, Path.ChangeExtension(taskparam.szFilename, ".jpg"));
                         // The cover image is skipped if the file already exists. A failed cover
                         // download is only logged, and the task still counts as added.
                         if (!File.Exists(filename))
                         {
-                            new WebClient().DownloadFile(srResult.PicUrl, filename);
+                            using (WebClient webClient = new WebClient()) webClient.DownloadFile(srResult.PicUrl, filename);
                         }
                     }
                 }

@@ -361,9 +361,9 @@ namespace MiviVio
                     return;
                 }
 
-                // The cover is expected as "<SongId>.jpg" in the output folder, and it is deleted
-                // at the end whether or not it was embedded.
-                string piccc = Path.Combine(taskInfo.OriginalFolder, taskInfo.SrResult.SongId + ".jpg");
+                // The cover is expected in the output folder under the task's file name with ".jpg",
+                // and it is deleted at the end whether or not it was embedded.
+                string piccc = Path.Combine(taskInfo.OriginalFolder, Path.ChangeExtension(taskInfo.TaskParam.szFilename, ".jpg"));
 
                 // Ogg and APE files get only basic ID3v1 fields, with no cover, publisher or
                 // lyrics.
@@ -469,9 +469,9 @@ namespace MiviVio
                 {
                     try
                     {
-                        WebClient webClient = new WebClient();
                         // A cover download failure is only logged, so the lyric step still runs.
-                        webClient.DownloadFile(taskInfo.SrResult.PicUrl, Path.Combine(taskInfo.OriginalFolder, GetPathSegment(taskInfo.SrResult.Album) + ".jpg"));
+                        using (WebClient webClient = new WebClient())
+                            webClient.DownloadFile(taskInfo.SrResult.PicUrl, Path.Combine(taskInfo.OriginalFolder, GetPathSegment(taskInfo.SrResult.Album) + ".jpg"));
                     }
                     catch (Exception picEx)
                     {

@@ -354,7 +354,8 @@ namespace MiviVio {
                 //如果在线版本号大于程序版本号则更新
                 if (Convert.ToDouble(jsonObj["Verson"]) > Convert.ToDouble(Application.ProductVersion.Substring(0, 3)))
                 {
-                    if (MessageBox.Show(this, "发现新的版本，是否更新?\r\n\r\n" + jsonObj["Info"], @"提示", MessageBoxButtons.YesNo, MessageBoxIcon.Information) == DialogResult.Yes)
+                    // The check runs on a pool thread, so the prompt is shown on the form's own thread.
+                    if ((DialogResult)Invoke(new Func<DialogResult>(() => MessageBox.Show(this, "发现新的版本，是否更新?\r\n\r\n" + jsonObj["Info"], @"提示", MessageBoxButtons.YesNo, MessageBoxIcon.Information))) == DialogResult.Yes)
                     {
                         Uri downUri;
                         // Only an absolute http or https address is handed to the browser. Any
@@ -506,7 +507,7 @@ namespace MiviVio {
             // The progress bar takes the form width minus a fixed 518 px used by the other bottom
             // controls.
             timeProgress.Width = Width - 518;
-            dSkinTabBar1.Height = Width - 102;
+            dSkinTabBar1.Height = Height - 102;
         }
 
         /// <summary>
