@@ -459,7 +459,8 @@ namespace MiviVio
                     {
                         // Lyrics are fetched synchronously. A network failure jumps to the outer
                         // catch before Save, so no tags are written.
-                        id3v2Tag.Lyrics = new WebClient { Encoding = Encoding.UTF8 }.DownloadString(taskInfo.SrResult.LrcUrl);
+                        using (WebClient webClient = new WebClient { Encoding = Encoding.UTF8 })
+                            id3v2Tag.Lyrics = webClient.DownloadString(taskInfo.SrResult.LrcUrl);
                     }
                 }
                 // Nothing is written to the audio file until this call.
@@ -480,7 +481,9 @@ namespace MiviVio
                 }
                 if (chbDownLrc.Checked && !string.IsNullOrEmpty(taskInfo.SrResult.LrcUrl))
                 {
-                    string content = new WebClient { Encoding = Encoding.UTF8 }.DownloadString(taskInfo.SrResult.LrcUrl);
+                    string content;
+                    using (WebClient webClient = new WebClient { Encoding = Encoding.UTF8 })
+                        content = webClient.DownloadString(taskInfo.SrResult.LrcUrl);
                     if (!string.IsNullOrEmpty(content))
                     {
                         System.IO.File.WriteAllText(Path.Combine(taskInfo.OriginalFolder, newFileName.Substring(0, newFileName.LastIndexOf(".", StringComparison.Ordinal)) + ".lrc"), content);
