@@ -1,16 +1,5 @@
-using DSkin;
-using DSkin.DirectUI;
 using DSkin.Forms;
-using Newtonsoft.Json;
-using System;
-using System.Collections.Generic;
-using System.ComponentModel;
-using System.Drawing;
-using System.Media;
-using System.Security.Cryptography;
-using System.Web;
 using System.Windows.Forms;
-using Un4seen.Bass;
 
 namespace MiviVio
 {

@@ -1,12 +1,3 @@
-using System;
-using System.Collections.Generic;
-using System.ComponentModel;
-using System.Drawing;
-using System.Threading;
-using System.Windows.Forms;
-using Newtonsoft.Json;
-using DSkin.DirectUI;
-
 namespace MiviVio
 {
     public partial class MainFrm : DSkin.Forms.DSkinForm

@@ -1,19 +1,4 @@
-using System;
-using System.Collections.Generic;
-using System.ComponentModel;
-using System.Drawing;
-using System.Drawing.Imaging;
-using System.Windows.Forms;
-using DSkin;
 using DSkin.Forms;
-using DSkin.Controls;
-using DSkin.DirectUI;
-using Newtonsoft.Json;
-using Un4seen.Bass;
-using System.Linq.Expressions;
-using System.Drawing.Drawing2D;
-using System.Runtime.ConstrainedExecution;
-using System.Security.Cryptography;
 
 namespace MiviVio
 {
