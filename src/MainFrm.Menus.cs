@@ -24,13 +24,13 @@ namespace MiviVio
             this.tabSkinSetting.Cursor = System.Windows.Forms.Cursors.Hand;
             this.tabSkinSetting.Font = new System.Drawing.Font("Microsoft YaHei", 9.75F);
             this.tabSkinSetting.ForeColor = System.Drawing.Color.White;
-            this.tabSkinSetting.HoverColor = System.Drawing.Color.FromArgb(((int)(((byte)(100)))), ((int)(((byte)(77)))), ((int)(((byte)(77)))), ((int)(((byte)(77)))));
+            this.tabSkinSetting.HoverColor = System.Drawing.Color.FromArgb(100, 77, 77, 77);
             this.tabSkinSetting.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.tabSkinSetting.ImageOffset = new System.Drawing.Point(28, 0);
             this.tabSkinSetting.IsPureColor = true;
             this.tabSkinSetting.Location = new System.Drawing.Point(0, 275);
             this.tabSkinSetting.Name = "tabSkinSetting";
-            this.tabSkinSetting.PressColor = System.Drawing.Color.FromArgb(((int)(((byte)(150)))), ((int)(((byte)(77)))), ((int)(((byte)(77)))), ((int)(((byte)(77)))));
+            this.tabSkinSetting.PressColor = System.Drawing.Color.FromArgb(150, 77, 77, 77);
             this.tabSkinSetting.Radius = 0;
             this.tabSkinSetting.Size = new System.Drawing.Size(180, 32);
             this.tabSkinSetting.TabPage = this.dSkinTabPage8;
@@ -42,13 +42,13 @@ namespace MiviVio
             this.tabSetting.Cursor = System.Windows.Forms.Cursors.Hand;
             this.tabSetting.Font = new System.Drawing.Font("Microsoft YaHei", 9.75F);
             this.tabSetting.ForeColor = System.Drawing.Color.White;
-            this.tabSetting.HoverColor = System.Drawing.Color.FromArgb(((int)(((byte)(100)))), ((int)(((byte)(77)))), ((int)(((byte)(77)))), ((int)(((byte)(77)))));
+            this.tabSetting.HoverColor = System.Drawing.Color.FromArgb(100, 77, 77, 77);
             this.tabSetting.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.tabSetting.ImageOffset = new System.Drawing.Point(28, 2);
             this.tabSetting.IsPureColor = true;
             this.tabSetting.Location = new System.Drawing.Point(0, 307);
             this.tabSetting.Name = "tabSetting";
-            this.tabSetting.PressColor = System.Drawing.Color.FromArgb(((int)(((byte)(150)))), ((int)(((byte)(77)))), ((int)(((byte)(77)))), ((int)(((byte)(77)))));
+            this.tabSetting.PressColor = System.Drawing.Color.FromArgb(150, 77, 77, 77);
             this.tabSetting.Radius = 0;
             this.tabSetting.Size = new System.Drawing.Size(180, 32);
             this.tabSetting.TabPage = this.dSkinTabPage7;
@@ -58,7 +58,7 @@ namespace MiviVio
             this.btnSearch.AccessibleName = "搜索按钮-点击可搜索";
             this.btnSearch.AdaptImage = false;
             this.btnSearch.BackColor = System.Drawing.Color.White;
-            this.btnSearch.BaseColor = System.Drawing.Color.FromArgb(((int)(((byte)(133)))), ((int)(((byte)(186)))), ((int)(((byte)(233)))));
+            this.btnSearch.BaseColor = System.Drawing.Color.FromArgb(133, 186, 233);
             this.btnSearch.ButtonBorderColor = System.Drawing.Color.Gray;
             this.btnSearch.ButtonBorderWidth = 1;
             this.btnSearch.Cursor = System.Windows.Forms.Cursors.Hand;
@@ -100,11 +100,11 @@ namespace MiviVio
             this.musicMenu.Back = System.Drawing.Color.White;
             this.musicMenu.BackRadius = 4;
             this.musicMenu.Base = System.Drawing.Color.DodgerBlue;
-            this.musicMenu.DropDownImageSeparator = System.Drawing.Color.FromArgb(((int)(((byte)(197)))), ((int)(((byte)(197)))), ((int)(((byte)(197)))));
+            this.musicMenu.DropDownImageSeparator = System.Drawing.Color.FromArgb(197, 197, 197);
             this.musicMenu.Fore = System.Drawing.Color.Black;
             this.musicMenu.HoverFore = System.Drawing.Color.White;
             this.musicMenu.ItemAnamorphosis = false;
-            this.musicMenu.ItemBorder = System.Drawing.Color.FromArgb(((int)(((byte)(60)))), ((int)(((byte)(148)))), ((int)(((byte)(212)))));
+            this.musicMenu.ItemBorder = System.Drawing.Color.FromArgb(60, 148, 212);
             this.musicMenu.ItemBorderShow = false;
             this.musicMenu.ItemHover = System.Drawing.SystemColors.Highlight;
             this.musicMenu.ItemPressed = System.Drawing.SystemColors.HotTrack;
@@ -124,13 +124,13 @@ namespace MiviVio
             this.toolMenuFs,
             this.toolMenuPan,
             this.toolMenuLr});
-            this.musicMenu.ItemSplitter = System.Drawing.Color.FromArgb(((int)(((byte)(60)))), ((int)(((byte)(148)))), ((int)(((byte)(212)))));
+            this.musicMenu.ItemSplitter = System.Drawing.Color.FromArgb(60, 148, 212);
             this.musicMenu.Name = "dSkinContextMenuStrip1";
             this.musicMenu.RadiusStyle = DSkin.Common.RoundStyle.All;
             this.musicMenu.Size = new System.Drawing.Size(110, 292);
             this.musicMenu.SkinAllColor = true;
             this.musicMenu.TitleAnamorphosis = true;
-            this.musicMenu.TitleColor = System.Drawing.Color.FromArgb(((int)(((byte)(209)))), ((int)(((byte)(228)))), ((int)(((byte)(236)))));
+            this.musicMenu.TitleColor = System.Drawing.Color.FromArgb(209, 228, 236);
             this.musicMenu.TitleRadius = 4;
             this.musicMenu.TitleRadiusStyle = DSkin.Common.RoundStyle.All;
             this.musicMenu.ItemClicked += new System.Windows.Forms.ToolStripItemClickedEventHandler(this.musicMeun_ItemClicked);
@@ -203,11 +203,11 @@ namespace MiviVio
             this.gridMenu.Back = System.Drawing.Color.White;
             this.gridMenu.BackRadius = 4;
             this.gridMenu.Base = System.Drawing.SystemColors.Control;
-            this.gridMenu.DropDownImageSeparator = System.Drawing.Color.FromArgb(((int)(((byte)(197)))), ((int)(((byte)(197)))), ((int)(((byte)(197)))));
-            this.gridMenu.Fore = System.Drawing.Color.FromArgb(((int)(((byte)(20)))), ((int)(((byte)(20)))), ((int)(((byte)(20)))));
+            this.gridMenu.DropDownImageSeparator = System.Drawing.Color.FromArgb(197, 197, 197);
+            this.gridMenu.Fore = System.Drawing.Color.FromArgb(20, 20, 20);
             this.gridMenu.HoverFore = System.Drawing.Color.White;
             this.gridMenu.ItemAnamorphosis = false;
-            this.gridMenu.ItemBorder = System.Drawing.Color.FromArgb(((int)(((byte)(60)))), ((int)(((byte)(148)))), ((int)(((byte)(212)))));
+            this.gridMenu.ItemBorder = System.Drawing.Color.FromArgb(60, 148, 212);
             this.gridMenu.ItemBorderShow = false;
             this.gridMenu.ItemHover = System.Drawing.SystemColors.Highlight;
             this.gridMenu.ItemPressed = System.Drawing.SystemColors.HotTrack;
@@ -223,14 +223,14 @@ namespace MiviVio
             this.downAllMenuItem,
             this.searchArtistMenuItem,
             this.searchAlbumMenuItem});
-            this.gridMenu.ItemSplitter = System.Drawing.Color.FromArgb(((int)(((byte)(60)))), ((int)(((byte)(148)))), ((int)(((byte)(212)))));
+            this.gridMenu.ItemSplitter = System.Drawing.Color.FromArgb(60, 148, 212);
             this.gridMenu.Name = "gridMenu";
             this.gridMenu.RadiusStyle = DSkin.Common.RoundStyle.All;
             this.gridMenu.ShowImageMargin = false;
             this.gridMenu.Size = new System.Drawing.Size(124, 202);
             this.gridMenu.SkinAllColor = true;
             this.gridMenu.TitleAnamorphosis = true;
-            this.gridMenu.TitleColor = System.Drawing.Color.FromArgb(((int)(((byte)(209)))), ((int)(((byte)(228)))), ((int)(((byte)(236)))));
+            this.gridMenu.TitleColor = System.Drawing.Color.FromArgb(209, 228, 236);
             this.gridMenu.TitleRadius = 4;
             this.gridMenu.TitleRadiusStyle = DSkin.Common.RoundStyle.All;
             this.privPageMenuItem.Name = "privPageMenuItem";
@@ -424,11 +424,11 @@ namespace MiviVio
             this.downMenu.Back = System.Drawing.Color.White;
             this.downMenu.BackRadius = 4;
             this.downMenu.Base = System.Drawing.SystemColors.Control;
-            this.downMenu.DropDownImageSeparator = System.Drawing.Color.FromArgb(((int)(((byte)(197)))), ((int)(((byte)(197)))), ((int)(((byte)(197)))));
-            this.downMenu.Fore = System.Drawing.Color.FromArgb(((int)(((byte)(20)))), ((int)(((byte)(20)))), ((int)(((byte)(20)))));
+            this.downMenu.DropDownImageSeparator = System.Drawing.Color.FromArgb(197, 197, 197);
+            this.downMenu.Fore = System.Drawing.Color.FromArgb(20, 20, 20);
             this.downMenu.HoverFore = System.Drawing.Color.White;
             this.downMenu.ItemAnamorphosis = false;
-            this.downMenu.ItemBorder = System.Drawing.Color.FromArgb(((int)(((byte)(60)))), ((int)(((byte)(148)))), ((int)(((byte)(212)))));
+            this.downMenu.ItemBorder = System.Drawing.Color.FromArgb(60, 148, 212);
             this.downMenu.ItemBorderShow = false;
             this.downMenu.ItemHover = System.Drawing.SystemColors.Highlight;
             this.downMenu.ItemPressed = System.Drawing.SystemColors.HotTrack;
@@ -438,14 +438,14 @@ namespace MiviVio
             this.pauseTaskMenu,
             this.resumeTaskMenu,
             this.deleteTaskMenu});
-            this.downMenu.ItemSplitter = System.Drawing.Color.FromArgb(((int)(((byte)(60)))), ((int)(((byte)(148)))), ((int)(((byte)(212)))));
+            this.downMenu.ItemSplitter = System.Drawing.Color.FromArgb(60, 148, 212);
             this.downMenu.Name = "gridMenu";
             this.downMenu.RadiusStyle = DSkin.Common.RoundStyle.All;
             this.downMenu.ShowImageMargin = false;
             this.downMenu.Size = new System.Drawing.Size(80, 70);
             this.downMenu.SkinAllColor = true;
             this.downMenu.TitleAnamorphosis = true;
-            this.downMenu.TitleColor = System.Drawing.Color.FromArgb(((int)(((byte)(209)))), ((int)(((byte)(228)))), ((int)(((byte)(236)))));
+            this.downMenu.TitleColor = System.Drawing.Color.FromArgb(209, 228, 236);
             this.downMenu.TitleRadius = 4;
             this.downMenu.TitleRadiusStyle = DSkin.Common.RoundStyle.All;
             this.pauseTaskMenu.Name = "pauseTaskMenu";
@@ -529,7 +529,7 @@ namespace MiviVio
             this.cmbSelect.AccessibleName = "下拉框按钮-点击可切换搜索引擎";
             this.cmbSelect.AdaptImage = false;
             this.cmbSelect.BackColor = System.Drawing.Color.White;
-            this.cmbSelect.BaseColor = System.Drawing.Color.FromArgb(((int)(((byte)(133)))), ((int)(((byte)(186)))), ((int)(((byte)(233)))));
+            this.cmbSelect.BaseColor = System.Drawing.Color.FromArgb(133, 186, 233);
             this.cmbSelect.ButtonBorderColor = System.Drawing.Color.Gray;
             this.cmbSelect.ButtonBorderWidth = 1;
             this.cmbSelect.Cursor = System.Windows.Forms.Cursors.Hand;
@@ -601,13 +601,13 @@ namespace MiviVio
             this.RoundStyle = DSkin.Common.RoundStyle.Top;
             systemButton1.HoverImage = global::MiviVio.Properties.Resources.btn_Skin_highlight;
             systemButton1.Name = "btnSkin";
-            systemButton1.NormalBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(50)))), ((int)(((byte)(100)))), ((int)(((byte)(100)))), ((int)(((byte)(100)))));
+            systemButton1.NormalBackColor = System.Drawing.Color.FromArgb(50, 100, 100, 100);
             systemButton1.NormalImage = global::MiviVio.Properties.Resources.btn_Skin_normal;
             systemButton1.PressImage = global::MiviVio.Properties.Resources.btn_Skin_down;
             systemButton1.Size = new System.Drawing.Size(28, 20);
             systemButton2.HoverImage = global::MiviVio.Properties.Resources.btn_setting_highlight;
             systemButton2.Name = "btnSetting";
-            systemButton2.NormalBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(50)))), ((int)(((byte)(100)))), ((int)(((byte)(100)))), ((int)(((byte)(100)))));
+            systemButton2.NormalBackColor = System.Drawing.Color.FromArgb(50, 100, 100, 100);
             systemButton2.NormalImage = global::MiviVio.Properties.Resources.btn_setting_normal;
             systemButton2.PressImage = global::MiviVio.Properties.Resources.btn_setting_down;
             systemButton2.Size = new System.Drawing.Size(28, 20);
