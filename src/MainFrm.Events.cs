@@ -26,11 +26,11 @@ namespace MiviVio
             _isDrag = false;
             int postion = timeProgress.Value;
             long length = Bass.BASS_ChannelGetLength(_stream);
-            double goend = Bass.BASS_ChannelBytes2Seconds(_stream, length);
+            double totalSeconds = Bass.BASS_ChannelBytes2Seconds(_stream, length);
             // Maps the slider position onto the track's length in seconds. For example, Value 300
             // of Maximum 1000 on a 240-second track seeks to 72 seconds.
-            var seco = postion * goend / timeProgress.Maximum;
-            Bass.BASS_ChannelSetPosition(_stream, seco);
+            var seconds = postion * totalSeconds / timeProgress.Maximum;
+            Bass.BASS_ChannelSetPosition(_stream, seconds);
         }
         /// <summary>
         ///     调节音量
@@ -62,8 +62,7 @@ namespace MiviVio
         {
             if (!_isSlient)
             {
-                float volume = 0;
-                if (Bass.BASS_ChannelSetAttribute(_stream, BASSAttribute.BASS_ATTRIB_VOL, volume))
+                if (Bass.BASS_ChannelSetAttribute(_stream, BASSAttribute.BASS_ATTRIB_VOL, 0f))
                 {
                     // The muted flag must be set before the slider is moved to 0. Otherwise the
                     // ValueChanged handler would store 0 as the remembered volume.
@@ -128,11 +127,11 @@ namespace MiviVio
                  // listed in GetSearhParams reaches the search with empty type, id and sub-title.
                  if (_searchText.Contains("http"))
                  {
-                     string ty;
+                     string type;
                      string id;
-                     string ss;
-                     GetSearhParams(out ty, out id, out ss);
-                     _srList = SearchAction.Search(id, ty, ss);
+                     string subTitle;
+                     GetSearhParams(out type, out id, out subTitle);
+                     _srList = SearchAction.Search(id, type, subTitle);
                  }
                  else
                  {
@@ -423,7 +422,7 @@ namespace MiviVio
                 Console.WriteLine(ex.ToString());
             }
         }
-        private void mySearchGrid_CellContentDoubleClick(object sender, DataGridViewCellEventArgs e)
+        private void mySearchGrid_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
         {
             int index = e.RowIndex;
             if (_srList == null || _srList.Count <= index || index < 0)
@@ -702,7 +701,7 @@ namespace MiviVio
                     url = sr.FlacUrl;
                     break;
                 case "copyApe":
-                    url =sr. AacUrl;
+                    url = sr.AacUrl;
                     break;
                 case "copySq":
                     url = sr.SqUrl;
@@ -740,18 +739,18 @@ namespace MiviVio
         /// <summary>
         ///  下载选择项目为指定的ss
         /// </summary>
-        private void downFlacMenuItem_Click(object sender, EventArgs e)
+        private void downQuickMenuItem_Click(object sender, EventArgs e)
         {
             ToolStripMenuItem item = (ToolStripMenuItem)sender;
             // Tags beginning with "all" queue every grid row, and the others queue only the
             // selected rows.
             if (item.Tag.ToString().StartsWith("all"))
             {
-                foreach (DataGridViewRow grdvr in mySearchGrid.Rows)
+                foreach (DataGridViewRow row in mySearchGrid.Rows)
                 {
                     // The no-results row has an empty first cell and no song behind it.
-                    if (Convert.ToString(grdvr.Cells[0].Value) == "") continue;
-                    int index = Convert.ToInt32(grdvr.Cells[0].Value) - 1;
+                    if (Convert.ToString(row.Cells[0].Value) == "") continue;
+                    int index = Convert.ToInt32(row.Cells[0].Value) - 1;
                     // A "bdy" or "yyt" row ends the whole loop, so later rows are not queued.
                     if (_srList[index].Type == "bdy" || _srList[index].Type == "yyt")
                     {
@@ -765,10 +764,10 @@ namespace MiviVio
             }
             else
             {
-                foreach (DataGridViewRow grdvr in mySearchGrid.SelectedRows)
+                foreach (DataGridViewRow row in mySearchGrid.SelectedRows)
                 {
-                    if (Convert.ToString(grdvr.Cells[0].Value) == "") continue;
-                    int index = Convert.ToInt32(grdvr.Cells[0].Value) - 1;
+                    if (Convert.ToString(row.Cells[0].Value) == "") continue;
+                    int index = Convert.ToInt32(row.Cells[0].Value) - 1;
                     if (_srList[index].Type == "bdy" || _srList[index].Type == "yyt")
                     {
                         return;
@@ -852,13 +851,12 @@ namespace MiviVio
                 // extension is guessed from the URL.
                 taskparam.szFilename = (string.IsNullOrEmpty(srResult.SongId) ? srResult.SongName : srResult.SongId) +
                                        GetFormatType(taskparam.szTaskUrl);
-                IntPtr intptr = Xl.XL_CreateTask(taskparam);
                 var taskinfo = new TaskInfo
                 {
                     DwDownTaskInfo = new Xl.DownTaskInfo(),
                     SrResult = srResult,
                     TaskParam = taskparam,
-                    TaskIntPtr = intptr,
+                    TaskIntPtr = Xl.XL_CreateTask(taskparam),
                     OriginalFolder = mydir.FullName
                 };
                 _list.Add(taskinfo);

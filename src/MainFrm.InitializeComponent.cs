@@ -625,7 +625,7 @@ namespace MiviVio
             this.mySearchGrid.TitleBack = null;
             this.mySearchGrid.TitleBackColorBegin = System.Drawing.Color.GhostWhite;
             this.mySearchGrid.TitleBackColorEnd = System.Drawing.Color.GhostWhite;
-            this.mySearchGrid.CellDoubleClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.mySearchGrid_CellContentDoubleClick);
+            this.mySearchGrid.CellDoubleClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.mySearchGrid_CellDoubleClick);
             this.mySearchGrid.MouseDown += new System.Windows.Forms.MouseEventHandler(this.mySearchGrid_MouseDown);
             // 
             // Column1

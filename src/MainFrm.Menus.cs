@@ -245,7 +245,7 @@ namespace MiviVio
             this.downQuickMenuItem.Size = new System.Drawing.Size(123, 22);
             this.downQuickMenuItem.Tag = "quick";
             this.downQuickMenuItem.Text = "快速下载";
-            this.downQuickMenuItem.Click += new System.EventHandler(this.downFlacMenuItem_Click);
+            this.downQuickMenuItem.Click += new System.EventHandler(this.downQuickMenuItem_Click);
             this.copyNameMenuItem.Name = "copyNameMenuItem";
             this.copyNameMenuItem.Size = new System.Drawing.Size(123, 22);
             this.copyNameMenuItem.Tag = "copyName";
@@ -342,31 +342,31 @@ namespace MiviVio
             this.无损ToolStripMenuItem.Size = new System.Drawing.Size(147, 22);
             this.无损ToolStripMenuItem.Tag = "flac";
             this.无损ToolStripMenuItem.Text = "无损品质Flac";
-            this.无损ToolStripMenuItem.Click += new System.EventHandler(this.downFlacMenuItem_Click);
+            this.无损ToolStripMenuItem.Click += new System.EventHandler(this.downQuickMenuItem_Click);
             // 无损品质ApeToolStripMenuItem
             this.无损品质ApeToolStripMenuItem.Name = "无损品质ApeToolStripMenuItem";
             this.无损品质ApeToolStripMenuItem.Size = new System.Drawing.Size(147, 22);
             this.无损品质ApeToolStripMenuItem.Tag = "ape";
             this.无损品质ApeToolStripMenuItem.Text = "无损品质Ape";
-            this.无损品质ApeToolStripMenuItem.Click += new System.EventHandler(this.downFlacMenuItem_Click);
+            this.无损品质ApeToolStripMenuItem.Click += new System.EventHandler(this.downQuickMenuItem_Click);
             // 超品质320KToolStripMenuItem
             this.超品质320KToolStripMenuItem.Name = "超品质320KToolStripMenuItem";
             this.超品质320KToolStripMenuItem.Size = new System.Drawing.Size(147, 22);
             this.超品质320KToolStripMenuItem.Tag = "sq";
             this.超品质320KToolStripMenuItem.Text = "超品质320K";
-            this.超品质320KToolStripMenuItem.Click += new System.EventHandler(this.downFlacMenuItem_Click);
+            this.超品质320KToolStripMenuItem.Click += new System.EventHandler(this.downQuickMenuItem_Click);
             // 高品质192KToolStripMenuItem
             this.高品质192KToolStripMenuItem.Name = "高品质192KToolStripMenuItem";
             this.高品质192KToolStripMenuItem.Size = new System.Drawing.Size(147, 22);
             this.高品质192KToolStripMenuItem.Tag = "hq";
             this.高品质192KToolStripMenuItem.Text = "高品质192K";
-            this.高品质192KToolStripMenuItem.Click += new System.EventHandler(this.downFlacMenuItem_Click);
+            this.高品质192KToolStripMenuItem.Click += new System.EventHandler(this.downQuickMenuItem_Click);
             // 低品质128KToolStripMenuItem
             this.低品质128KToolStripMenuItem.Name = "低品质128KToolStripMenuItem";
             this.低品质128KToolStripMenuItem.Size = new System.Drawing.Size(147, 22);
             this.低品质128KToolStripMenuItem.Tag = "lq";
             this.低品质128KToolStripMenuItem.Text = "低品质128K";
-            this.低品质128KToolStripMenuItem.Click += new System.EventHandler(this.downFlacMenuItem_Click);
+            this.低品质128KToolStripMenuItem.Click += new System.EventHandler(this.downQuickMenuItem_Click);
             // downAllMenuItem
             this.downAllMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.优先FlacToolStripMenuItem,
@@ -382,31 +382,31 @@ namespace MiviVio
             this.优先FlacToolStripMenuItem.Size = new System.Drawing.Size(129, 22);
             this.优先FlacToolStripMenuItem.Tag = "allws";
             this.优先FlacToolStripMenuItem.Text = "Flac优先";
-            this.优先FlacToolStripMenuItem.Click += new System.EventHandler(this.downFlacMenuItem_Click);
+            this.优先FlacToolStripMenuItem.Click += new System.EventHandler(this.downQuickMenuItem_Click);
             // ape优先ToolStripMenuItem
             this.ape优先ToolStripMenuItem.Name = "ape优先ToolStripMenuItem";
             this.ape优先ToolStripMenuItem.Size = new System.Drawing.Size(129, 22);
             this.ape优先ToolStripMenuItem.Tag = "allape";
             this.ape优先ToolStripMenuItem.Text = "Ape优先";
-            this.ape优先ToolStripMenuItem.Click += new System.EventHandler(this.downFlacMenuItem_Click);
+            this.ape优先ToolStripMenuItem.Click += new System.EventHandler(this.downQuickMenuItem_Click);
             // 优先320KToolStripMenuItem
             this.优先320KToolStripMenuItem.Name = "优先320KToolStripMenuItem";
             this.优先320KToolStripMenuItem.Size = new System.Drawing.Size(129, 22);
             this.优先320KToolStripMenuItem.Tag = "allsq";
             this.优先320KToolStripMenuItem.Text = "320K优先";
-            this.优先320KToolStripMenuItem.Click += new System.EventHandler(this.downFlacMenuItem_Click);
+            this.优先320KToolStripMenuItem.Click += new System.EventHandler(this.downQuickMenuItem_Click);
             // 优先192KToolStripMenuItem
             this.优先192KToolStripMenuItem.Name = "优先192KToolStripMenuItem";
             this.优先192KToolStripMenuItem.Size = new System.Drawing.Size(129, 22);
             this.优先192KToolStripMenuItem.Tag = "allhq";
             this.优先192KToolStripMenuItem.Text = "192K优先";
-            this.优先192KToolStripMenuItem.Click += new System.EventHandler(this.downFlacMenuItem_Click);
+            this.优先192KToolStripMenuItem.Click += new System.EventHandler(this.downQuickMenuItem_Click);
             // 优先128KToolStripMenuItem
             this.优先128KToolStripMenuItem.Name = "优先128KToolStripMenuItem";
             this.优先128KToolStripMenuItem.Size = new System.Drawing.Size(129, 22);
             this.优先128KToolStripMenuItem.Tag = "alllq";
             this.优先128KToolStripMenuItem.Text = "128K优先";
-            this.优先128KToolStripMenuItem.Click += new System.EventHandler(this.downFlacMenuItem_Click);
+            this.优先128KToolStripMenuItem.Click += new System.EventHandler(this.downQuickMenuItem_Click);
             // searchArtistMenuItem
             this.searchArtistMenuItem.Name = "searchArtistMenuItem";
             this.searchArtistMenuItem.Size = new System.Drawing.Size(123, 22);

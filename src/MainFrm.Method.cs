@@ -232,19 +232,18 @@ namespace MiviVio
             for (int i = 0; i < (_list.Count > txtDownMax.Value ? (int)txtDownMax.Value : _list.Count); i++)
             {
                 TaskInfo taskInfo = _list[i];
-                IntPtr taskIntPtr = taskInfo.TaskIntPtr;
-                Xl.DownTaskInfo taskinfo = taskInfo.DwDownTaskInfo;
+                Xl.DownTaskInfo downTaskInfo = taskInfo.DwDownTaskInfo;
                 // The query fills the DownTaskInfo object held by the task in place.
-                Xl.XL_QueryTaskInfoEx(taskIntPtr, taskinfo);
+                Xl.XL_QueryTaskInfoEx(taskInfo.TaskIntPtr, downTaskInfo);
                 // Each lambda captures a copy of the index, because i keeps changing and is also
                 // stepped back on completion.
-                int temp = i;
-                switch (taskinfo.stat)
+                int row = i;
+                switch (downTaskInfo.stat)
                 {
                     case Xl.DownTaskStatus.TscError://下载任务出错
                         ControlThreadSafe(mySearchGrid, (new MethodInvoker(() =>
                         {
-                            myDowngrid.Rows[temp].Cells[2].Value = "下载失败";
+                            myDowngrid.Rows[row].Cells[2].Value = "下载失败";
                             //切换线程下载
                             if (Xl.XL_StopTask(taskInfo.TaskIntPtr))
                             {
@@ -256,10 +255,10 @@ namespace MiviVio
                                 {
                                     Xl.XL_DeleteTask(taskInfo.TaskIntPtr);
                                     Xl.XL_DelTempFile(taskInfo.TaskParam);
-                                    myDowngrid.Rows[temp].Cells[2].Value = "已删除";
+                                    myDowngrid.Rows[row].Cells[2].Value = "已删除";
                                     AddLog(taskInfo.DwDownTaskInfo.fail_code.ToString());
                                     _list.Remove(taskInfo);
-                                    myDowngrid.Rows.RemoveAt(temp);
+                                    myDowngrid.Rows.RemoveAt(row);
                                     return;
                                 }
                                 taskInfo.TaskParam.szTaskUrl = taskInfo.SrResult.CopyUrl;
@@ -278,11 +277,11 @@ namespace MiviVio
                             // nSpeed is in bytes per second. Above 1000 KB/s it shows MB/s with
                             // two decimals, so 2,097,152 gives "2 MB/s" and 512,000 gives "500
                             // KB/s".
-                            myDowngrid.Rows[temp].Cells[1].Value = (taskinfo.nSpeed / 1024) > 1000 ?
-                                (Math.Round((taskinfo.nSpeed / 1024d / 1024d), 2) + " MB/s") :
-                                ((taskinfo.nSpeed / 1024) + " KB/s");
+                            myDowngrid.Rows[row].Cells[1].Value = (downTaskInfo.nSpeed / 1024) > 1000 ?
+                                (Math.Round((downTaskInfo.nSpeed / 1024d / 1024d), 2) + " MB/s") :
+                                ((downTaskInfo.nSpeed / 1024) + " KB/s");
                             // fPercent is a fraction that is truncated, so 0.456 shows "45%".
-                            myDowngrid.Rows[temp].Cells[2].Value = ((int)(taskinfo.fPercent * 100)) + "%";
+                            myDowngrid.Rows[row].Cells[2].Value = ((int)(downTaskInfo.fPercent * 100)) + "%";
                         }));
                         break;
                     case Xl.DownTaskStatus.TscComplete://任务完成
@@ -291,9 +290,9 @@ namespace MiviVio
                         i--;
                         ControlThreadSafe(mySearchGrid, new MethodInvoker(() =>
                         {
-                            myDowngrid.Rows[temp].Cells[2].Value = "下载完毕";
+                            myDowngrid.Rows[row].Cells[2].Value = "下载完毕";
                             _list.Remove(taskInfo);
-                            myDowngrid.Rows.RemoveAt(temp);
+                            myDowngrid.Rows.RemoveAt(row);
                         }));
                         // Tagging, moving and the extra downloads run on the thread pool so they
                         // never block the UI thread.
@@ -306,7 +305,7 @@ namespace MiviVio
                     case Xl.DownTaskStatus.TscStartpending://任务即将开始     黄色
                         ControlThreadSafe(mySearchGrid, new MethodInvoker(() =>
                         {
-                            myDowngrid.Rows[temp].Cells[2].Value = "开始下载";
+                            myDowngrid.Rows[row].Cells[2].Value = "开始下载";
                         }));
                         break;
                 }
@@ -359,47 +358,47 @@ namespace MiviVio
 
                 // The cover is expected in the output folder under the task's file name with ".jpg",
                 // and it is deleted at the end whether or not it was embedded.
-                string piccc = Path.Combine(taskInfo.OriginalFolder, Path.ChangeExtension(taskInfo.TaskParam.szFilename, ".jpg"));
+                string coverFile = Path.Combine(taskInfo.OriginalFolder, Path.ChangeExtension(taskInfo.TaskParam.szFilename, ".jpg"));
 
                 // Ogg and APE files get only basic ID3v1 fields, with no cover, publisher or
                 // lyrics.
                 if (newFile.EndsWith(".ogg") || newFile.EndsWith(".ape"))
                 {
-                    TagLib.Tag item = tFile.GetTag(TagTypes.Id3v1, true);
+                    TagLib.Tag id3v1Tag = tFile.GetTag(TagTypes.Id3v1, true);
                     if (!string.IsNullOrEmpty(taskInfo.SrResult.SongName))
                     {
-                        item.Title = taskInfo.SrResult.SongName;
+                        id3v1Tag.Title = taskInfo.SrResult.SongName;
                     }
                     if (!string.IsNullOrEmpty(taskInfo.SrResult.Artist))
                     {
                         // Artists separated by ';' become separate performers, and empty parts are
                         // dropped.
-                        item.Performers = taskInfo.SrResult.Artist.Split(new[] { ';' }, StringSplitOptions.RemoveEmptyEntries);
+                        id3v1Tag.Performers = taskInfo.SrResult.Artist.Split(new[] { ';' }, StringSplitOptions.RemoveEmptyEntries);
                     }
                     if (!string.IsNullOrEmpty(taskInfo.SrResult.Album))
                     {
-                        item.Album = taskInfo.SrResult.Album;
+                        id3v1Tag.Album = taskInfo.SrResult.Album;
                     }
                     if (!string.IsNullOrEmpty(taskInfo.SrResult.TrackNum))
                     {
                         // TrackNum must be plain digits, or Convert throws. That skips Save, so
                         // the moved file keeps its original tags.
-                        item.Track = Convert.ToUInt32(taskInfo.SrResult.TrackNum);
+                        id3v1Tag.Track = Convert.ToUInt32(taskInfo.SrResult.TrackNum);
                     }
                     if (!string.IsNullOrEmpty(taskInfo.SrResult.Year))
                     {
                         // Uses the first four characters of Year, so "2008-05-01" becomes 2008. A
                         // Year shorter than four characters throws.
-                        item.Year = Convert.ToUInt32(taskInfo.SrResult.Year.Substring(0, 4));
+                        id3v1Tag.Year = Convert.ToUInt32(taskInfo.SrResult.Year.Substring(0, 4));
                     }
-                    item.Comment = "示例电台";
+                    id3v1Tag.Comment = "示例电台";
                 }
                 else
                 {
                     Tag id3v2Tag = (Tag)tFile.GetTag(TagTypes.Id3v2, true);
-                    if (System.IO.File.Exists(piccc))
+                    if (System.IO.File.Exists(coverFile))
                     {
-                        AttachedPictureFrame attachedPictureFrame = new AttachedPictureFrame(new Picture(piccc))
+                        AttachedPictureFrame attachedPictureFrame = new AttachedPictureFrame(new Picture(coverFile))
                         {
                             MimeType = "image/jpeg",
                             Description = "Cover.jpg",
@@ -489,7 +488,7 @@ namespace MiviVio
                 {
                     // File.Delete does not throw for a missing file. The catch covers a locked or
                     // inaccessible one.
-                    System.IO.File.Delete(piccc);
+                    System.IO.File.Delete(coverFile);
                 }
                 catch (Exception delEx)
                 {

@@ -272,9 +272,8 @@ namespace MiviVio {
                                 break;
 
                             case 1:
-                                DateTime now = DateTime.Now;
                                 // The upper bound of Next is exclusive, so every row can be picked.
-                                Play(new Random(now.Millisecond).Next(0, _srList.Count));
+                                Play(new Random(DateTime.Now.Millisecond).Next(0, _srList.Count));
                                 break;
 
                             default:
@@ -291,16 +290,16 @@ namespace MiviVio {
                     // Multiplying before dividing keeps the long arithmetic from truncating to
                     // zero. With Maximum 1000, pos 2,000,000 and len 8,000,000 bytes, the slider
                     // gets 1000 * 2,000,000 / 8,000,000 = 250.
-                    var gt = timeProgress.Maximum * pos / len;
+                    var sliderValue = timeProgress.Maximum * pos / len;
                     // While the user drags the slider, the tick leaves both the slider and the
                     // time label alone, so the drag preview in timeProgress_MouseMove stays on
                     // screen.
                     if (!_isDrag) {
-                        timeProgress.Value = (int)gt;
+                        timeProgress.Value = (int)sliderValue;
 
-                        var time = Bass.BASS_ChannelBytes2Seconds(_stream, len);
-                        var time1 = Bass.BASS_ChannelBytes2Seconds(_stream, pos);
-                        labTime.Text = Utils.FixTimespan(time1, "MMSS") + "/" + Utils.FixTimespan(time, "MMSS");
+                        var totalSeconds = Bass.BASS_ChannelBytes2Seconds(_stream, len);
+                        var playedSeconds = Bass.BASS_ChannelBytes2Seconds(_stream, pos);
+                        labTime.Text = Utils.FixTimespan(playedSeconds, "MMSS") + "/" + Utils.FixTimespan(totalSeconds, "MMSS");
                     }
 
                     break;
@@ -458,8 +457,7 @@ namespace MiviVio {
             _isInit = false;
             // When clipboard watching is on, the search box starts with the clipboard text.
             if (chbCopy.Checked) {
-                string str = Clipboard.GetText();
-                txtSearch.Text = str;
+                txtSearch.Text = Clipboard.GetText();
             }
             ActiveControl = txtSearch;
             txtSearch.Focus();
@@ -543,16 +541,16 @@ namespace MiviVio {
             if (_playMode == 1) {
                 Play(new Random(DateTime.Now.Millisecond).Next(0, _srList.Count));
             } else {
-                var itemP = _currentPlayIndex + 1;
-                if (_srList.Count > itemP) {
-                    Play(itemP);
+                var nextSong = _currentPlayIndex + 1;
+                if (_srList.Count > nextSong) {
+                    Play(nextSong);
                 } else {
                     if (_srList.Count > 0)
                         Play(0);
                 }
             }
             //播放到下一行，则定位到下一行
-            ControlThreadSafe(mySearchGrid, (MethodInvoker)(() => { mySearchGrid.CurrentCell = mySearchGrid.Rows[_currentPlayIndex].Cells[0]; }));
+            ControlThreadSafe(mySearchGrid, () => { mySearchGrid.CurrentCell = mySearchGrid.Rows[_currentPlayIndex].Cells[0]; });
         }
 
         /// <summary>
@@ -587,7 +585,7 @@ namespace MiviVio {
             } else {
                 Play(prevSong);
             }
-            ControlThreadSafe(mySearchGrid, (MethodInvoker)(() => { mySearchGrid.CurrentCell = mySearchGrid.Rows[_currentPlayIndex].Cells[0]; }));
+            ControlThreadSafe(mySearchGrid, () => { mySearchGrid.CurrentCell = mySearchGrid.Rows[_currentPlayIndex].Cells[0]; });
         }
 
         /// <summary>
@@ -603,12 +601,12 @@ namespace MiviVio {
 
                 // This is the number of bytes per slider step. With len 8,000,000 and Maximum
                 // 1000, each step is 8,000 bytes, so a slider value of 250 maps to byte 2,000,000.
-                var gt = len / timeProgress.Maximum; //将长度分成1000分，看滑块的值对应的值是多少   
-                var pos = timeProgress.Value * (int)gt;
+                var bytesPerStep = len / timeProgress.Maximum; //将长度分成1000分，看滑块的值对应的值是多少   
+                var pos = timeProgress.Value * (int)bytesPerStep;
 
-                var time = Bass.BASS_ChannelBytes2Seconds(_stream, len);
-                var time1 = Bass.BASS_ChannelBytes2Seconds(_stream, pos);
-                labTime.Text = Utils.FixTimespan(time1, "MMSS") + "/" + Utils.FixTimespan(time, "MMSS");
+                var totalSeconds = Bass.BASS_ChannelBytes2Seconds(_stream, len);
+                var playedSeconds = Bass.BASS_ChannelBytes2Seconds(_stream, pos);
+                labTime.Text = Utils.FixTimespan(playedSeconds, "MMSS") + "/" + Utils.FixTimespan(totalSeconds, "MMSS");
             }
         }
         #endregion
