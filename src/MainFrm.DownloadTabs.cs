@@ -712,7 +712,7 @@ namespace MiviVio
             this.dSkinPanel7.Controls.Add(this.rdbColorPicBtm);
             this.dSkinPanel7.Controls.Add(this.rdbColorPicHeader);
             this.dSkinPanel7.Controls.Add(this.dSkinLabel12);
-            this.dSkinPanel7.Controls.Add(this.rdbColorOpacity);
+            this.dSkinPanel7.Controls.Add(this.trackColorOpacity);
             this.dSkinPanel7.Controls.Add(this.rdbColorPic);
             this.dSkinPanel7.Controls.Add(this.dSkinLabel11);
             this.dSkinPanel7.Dock = System.Windows.Forms.DockStyle.Top;

@@ -40,7 +40,7 @@ namespace MiviVio
             // While muted, slider changes leave the channel and the remembered volume alone. This
             // is what lets unmuting bring back the level from before the mute.
             if (_isSlient) return;
-            int volume = panelVolume.Value;
+            int volume = trackVolume.Value;
             try
             {
                 // BASS volume runs from 0 to 1 and the slider from 0 to 100, so 75 becomes 0.75.
@@ -67,7 +67,7 @@ namespace MiviVio
                     // The muted flag must be set before the slider is moved to 0. Otherwise the
                     // ValueChanged handler would store 0 as the remembered volume.
                     _isSlient = true;
-                    panelVolume.Value = 0;
+                    trackVolume.Value = 0;
                     btnVolume.NormalImage = Resources.sound_2;
                     btnVolume.HoverImage = Resources.sound_2hover;
                     // The pressed image shows the icon of the state a click leads to. Here that is
@@ -82,7 +82,7 @@ namespace MiviVio
                     // The flag is cleared before the slider is restored, so the ValueChanged
                     // handler applies the restored value to the channel again.
                     _isSlient = false;
-                    panelVolume.Value = _currentVolume;
+                    trackVolume.Value = _currentVolume;
                     btnVolume.NormalImage = Resources.sound;
                     btnVolume.HoverImage = Resources.soundhover;
                     btnVolume.PressedImage = Resources.sound_2hover;
@@ -536,7 +536,7 @@ namespace MiviVio
         private void musicMeun_ItemClicked(object sender, ToolStripItemClickedEventArgs e)
         {
             ToolStripItem item = e.ClickedItem;
-            btnSelect.Text = item.Text;
+            labSelect.Text = item.Text;
             // Menu item Tags hold the source codes ("wy" and so on). The code is saved as
             // SearchType when the form closes.
             _type = item.Tag.ToString();

@@ -24,7 +24,7 @@ namespace MiviVio
             this.btnPlay = new DSkin.DirectUI.DuiButton();
             this.btnPriv = new DSkin.DirectUI.DuiButton();
             this.timeProgress = new DSkin.Controls.DSkinTrackBar();
-            this.panelVolume = new DSkin.Controls.DSkinTrackBar();
+            this.trackVolume = new DSkin.Controls.DSkinTrackBar();
             this.dSkinDragBar = new DSkin.Controls.DSkinDragBar();
             this.myMainTab = new DSkin.Controls.DSkinTabControl();
             this.mySearchPage = new DSkin.Controls.DSkinTabPage();
@@ -86,7 +86,7 @@ namespace MiviVio
             this.rdbColorPicBtm = new DSkin.Controls.DSkinRadioButton();
             this.rdbColorPicHeader = new DSkin.Controls.DSkinRadioButton();
             this.dSkinLabel12 = new DSkin.Controls.DSkinLabel();
-            this.rdbColorOpacity = new DSkin.Controls.DSkinTrackBar();
+            this.trackColorOpacity = new DSkin.Controls.DSkinTrackBar();
             this.rdbColorPic = new DSkin.Controls.DSkinRadioButton();
             this.dSkinLabel11 = new DSkin.Controls.DSkinLabel();
             this.dSkinTabPage2 = new DSkin.Controls.DSkinTabPage();
@@ -179,11 +179,11 @@ namespace MiviVio
             this.resumeTaskMenu = new System.Windows.Forms.ToolStripMenuItem();
             this.deleteTaskMenu = new System.Windows.Forms.ToolStripMenuItem();
             this.picLogo = new DSkin.Controls.DSkinButton();
-            this.TxtUsernamePl = new DSkin.Controls.DSkinPanel();
+            this.panelSearch = new DSkin.Controls.DSkinPanel();
             this.txtSearch = new DSkin.Controls.DSkinTextBox();
             this.dSkinPanel9 = new DSkin.Controls.DSkinPanel();
             this.cmbSelect = new DSkin.Controls.DSkinButton();
-            this.btnSelect = new DSkin.Controls.DSkinLabel();
+            this.labSelect = new DSkin.Controls.DSkinLabel();
             this.myMainTab.SuspendLayout();
             this.mySearchPage.SuspendLayout();
             this.searchHost.SuspendLayout();
@@ -209,7 +209,7 @@ namespace MiviVio
             this.musicMenu.SuspendLayout();
             this.gridMenu.SuspendLayout();
             this.downMenu.SuspendLayout();
-            this.TxtUsernamePl.SuspendLayout();
+            this.panelSearch.SuspendLayout();
             this.dSkinPanel9.SuspendLayout();
             this.SuspendLayout();
             // 
@@ -402,36 +402,36 @@ namespace MiviVio
             this.timeProgress.MouseMove += new System.Windows.Forms.MouseEventHandler(this.timeProgress_MouseMove);
             this.timeProgress.MouseUp += new System.Windows.Forms.MouseEventHandler(this.timeProgress_MouseUp);
             // 
-            // panelVolume
+            // trackVolume
             // 
-            this.panelVolume.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
-            this.panelVolume.BackColor = System.Drawing.Color.FromArgb(0, 153, 255);
-            this.panelVolume.Cursor = System.Windows.Forms.Cursors.Hand;
-            this.panelVolume.InnerPadding = 8;
-            this.panelVolume.IsEllipsePointButton = true;
-            this.panelVolume.Location = new System.Drawing.Point(832, 585);
-            this.panelVolume.MainLineBorderColor = System.Drawing.Color.White;
-            this.panelVolume.MainLineBorderWidth = 0;
-            this.panelVolume.MainLineColorDown = System.Drawing.Color.White;
-            this.panelVolume.MainLineColorUp = System.Drawing.Color.Orange;
-            this.panelVolume.MainLineWidth = 4;
-            this.panelVolume.Maximum = 100;
-            this.panelVolume.Minimum = 0;
-            this.panelVolume.Name = "panelVolume";
-            this.panelVolume.Orientation = System.Windows.Forms.Orientation.Horizontal;
-            this.panelVolume.PointButtonBorderColor = System.Drawing.Color.Transparent;
-            this.panelVolume.PointButtonBorderWidth = 0;
-            this.panelVolume.PointButtonHoverColor = System.Drawing.Color.White;
-            this.panelVolume.PointButtonHoverImage = global::MiviVio.Properties.Resources.play_progress_btn_click;
-            this.panelVolume.PointButtonNormalColor = System.Drawing.Color.FromArgb(200, 200, 200);
-            this.panelVolume.PointButtonNormalImage = global::MiviVio.Properties.Resources.scheduleBtn;
-            this.panelVolume.PointButtonPressColor = System.Drawing.Color.FromArgb(100, 100, 100);
-            this.panelVolume.PointButtonPressImage = global::MiviVio.Properties.Resources.scheduleBtnhover;
-            this.panelVolume.PointButtonSize = new System.Drawing.Size(10, 10);
-            this.panelVolume.Size = new System.Drawing.Size(111, 12);
-            this.panelVolume.TabIndex = 7;
-            this.panelVolume.Value = 80;
-            this.panelVolume.ValueChanged += new System.EventHandler(this.panelVolume_ValueChanged);
+            this.trackVolume.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
+            this.trackVolume.BackColor = System.Drawing.Color.FromArgb(0, 153, 255);
+            this.trackVolume.Cursor = System.Windows.Forms.Cursors.Hand;
+            this.trackVolume.InnerPadding = 8;
+            this.trackVolume.IsEllipsePointButton = true;
+            this.trackVolume.Location = new System.Drawing.Point(832, 585);
+            this.trackVolume.MainLineBorderColor = System.Drawing.Color.White;
+            this.trackVolume.MainLineBorderWidth = 0;
+            this.trackVolume.MainLineColorDown = System.Drawing.Color.White;
+            this.trackVolume.MainLineColorUp = System.Drawing.Color.Orange;
+            this.trackVolume.MainLineWidth = 4;
+            this.trackVolume.Maximum = 100;
+            this.trackVolume.Minimum = 0;
+            this.trackVolume.Name = "trackVolume";
+            this.trackVolume.Orientation = System.Windows.Forms.Orientation.Horizontal;
+            this.trackVolume.PointButtonBorderColor = System.Drawing.Color.Transparent;
+            this.trackVolume.PointButtonBorderWidth = 0;
+            this.trackVolume.PointButtonHoverColor = System.Drawing.Color.White;
+            this.trackVolume.PointButtonHoverImage = global::MiviVio.Properties.Resources.play_progress_btn_click;
+            this.trackVolume.PointButtonNormalColor = System.Drawing.Color.FromArgb(200, 200, 200);
+            this.trackVolume.PointButtonNormalImage = global::MiviVio.Properties.Resources.scheduleBtn;
+            this.trackVolume.PointButtonPressColor = System.Drawing.Color.FromArgb(100, 100, 100);
+            this.trackVolume.PointButtonPressImage = global::MiviVio.Properties.Resources.scheduleBtnhover;
+            this.trackVolume.PointButtonSize = new System.Drawing.Size(10, 10);
+            this.trackVolume.Size = new System.Drawing.Size(111, 12);
+            this.trackVolume.TabIndex = 7;
+            this.trackVolume.Value = 80;
+            this.trackVolume.ValueChanged += new System.EventHandler(this.panelVolume_ValueChanged);
             // 
             // dSkinDragBar
             // 

@@ -125,7 +125,7 @@ namespace MiviVio
             this.toolMenuPan,
             this.toolMenuLr});
             this.musicMenu.ItemSplitter = System.Drawing.Color.FromArgb(60, 148, 212);
-            this.musicMenu.Name = "dSkinContextMenuStrip1";
+            this.musicMenu.Name = "musicMenu";
             this.musicMenu.RadiusStyle = DSkin.Common.RoundStyle.All;
             this.musicMenu.Size = new System.Drawing.Size(110, 292);
             this.musicMenu.SkinAllColor = true;
@@ -439,7 +439,7 @@ namespace MiviVio
             this.resumeTaskMenu,
             this.deleteTaskMenu});
             this.downMenu.ItemSplitter = System.Drawing.Color.FromArgb(60, 148, 212);
-            this.downMenu.Name = "gridMenu";
+            this.downMenu.Name = "downMenu";
             this.downMenu.RadiusStyle = DSkin.Common.RoundStyle.All;
             this.downMenu.ShowImageMargin = false;
             this.downMenu.Size = new System.Drawing.Size(80, 70);
@@ -494,14 +494,14 @@ namespace MiviVio
             this.picLogo.TextPadding = 0;
             this.picLogo.TextRenderingHint = System.Drawing.Text.TextRenderingHint.SystemDefault;
             this.picLogo.Click += new System.EventHandler(this.picLogo_Click);
-            this.TxtUsernamePl.BackColor = System.Drawing.Color.White;
-            this.TxtUsernamePl.BackgroundImageLayout = System.Windows.Forms.ImageLayout.None;
-            this.TxtUsernamePl.Controls.Add(this.btnSearch);
-            this.TxtUsernamePl.Controls.Add(this.txtSearch);
-            this.TxtUsernamePl.Location = new System.Drawing.Point(300, 14);
-            this.TxtUsernamePl.Name = "TxtUsernamePl";
-            this.TxtUsernamePl.Size = new System.Drawing.Size(389, 24);
-            this.TxtUsernamePl.TabIndex = 1;
+            this.panelSearch.BackColor = System.Drawing.Color.White;
+            this.panelSearch.BackgroundImageLayout = System.Windows.Forms.ImageLayout.None;
+            this.panelSearch.Controls.Add(this.btnSearch);
+            this.panelSearch.Controls.Add(this.txtSearch);
+            this.panelSearch.Location = new System.Drawing.Point(300, 14);
+            this.panelSearch.Name = "panelSearch";
+            this.panelSearch.Size = new System.Drawing.Size(389, 24);
+            this.panelSearch.TabIndex = 1;
             this.txtSearch.AccessibleName = "搜索文本框-在这里输入你要搜索的单曲、歌手、专辑、歌单或者关键词，回车可直接进行搜索";
             this.txtSearch.BackgroundImageLayout = System.Windows.Forms.ImageLayout.None;
             this.txtSearch.BitmapCache = false;
@@ -521,7 +521,7 @@ namespace MiviVio
             this.dSkinPanel9.BackColor = System.Drawing.Color.White;
             this.dSkinPanel9.BackgroundImageLayout = System.Windows.Forms.ImageLayout.None;
             this.dSkinPanel9.Controls.Add(this.cmbSelect);
-            this.dSkinPanel9.Controls.Add(this.btnSelect);
+            this.dSkinPanel9.Controls.Add(this.labSelect);
             this.dSkinPanel9.Location = new System.Drawing.Point(181, 14);
             this.dSkinPanel9.Name = "dSkinPanel9";
             this.dSkinPanel9.Size = new System.Drawing.Size(113, 24);
@@ -551,16 +551,16 @@ namespace MiviVio
             this.cmbSelect.TextPadding = 0;
             this.cmbSelect.TextRenderingHint = System.Drawing.Text.TextRenderingHint.SystemDefault;
             this.cmbSelect.Click += new System.EventHandler(this.cmbSelect_Click);
-            this.btnSelect.AccessibleName = "当前选择的搜索引擎";
-            this.btnSelect.AutoSize = false;
-            this.btnSelect.Font = new System.Drawing.Font("Microsoft YaHei", 9.75F);
-            this.btnSelect.ForeColor = System.Drawing.Color.DodgerBlue;
-            this.btnSelect.Location = new System.Drawing.Point(1, 3);
-            this.btnSelect.Name = "btnSelect";
-            this.btnSelect.Size = new System.Drawing.Size(90, 19);
-            this.btnSelect.TabIndex = 3;
-            this.btnSelect.Text = "网易云音乐";
-            this.btnSelect.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
+            this.labSelect.AccessibleName = "当前选择的搜索引擎";
+            this.labSelect.AutoSize = false;
+            this.labSelect.Font = new System.Drawing.Font("Microsoft YaHei", 9.75F);
+            this.labSelect.ForeColor = System.Drawing.Color.DodgerBlue;
+            this.labSelect.Location = new System.Drawing.Point(1, 3);
+            this.labSelect.Name = "labSelect";
+            this.labSelect.Size = new System.Drawing.Size(90, 19);
+            this.labSelect.TabIndex = 3;
+            this.labSelect.Text = "网易云音乐";
+            this.labSelect.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             // MainFrm
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
@@ -573,12 +573,12 @@ namespace MiviVio
             this.CloseBox.PressImage = global::MiviVio.Properties.Resources.btn_close_down;
             this.CloseBox.Size = new System.Drawing.Size(39, 20);
             this.Controls.Add(this.dSkinPanel9);
-            this.Controls.Add(this.TxtUsernamePl);
+            this.Controls.Add(this.panelSearch);
             this.Controls.Add(this.picLogo);
             this.Controls.Add(this.picSong);
             this.Controls.Add(this.myMainTab);
             this.Controls.Add(this.dSkinDragBar);
-            this.Controls.Add(this.panelVolume);
+            this.Controls.Add(this.trackVolume);
             this.Controls.Add(this.timeProgress);
             this.Controls.Add(this.panelBtm);
             this.Controls.Add(this.dSkinTabBar1);
@@ -653,8 +653,8 @@ namespace MiviVio
             this.musicMenu.ResumeLayout(false);
             this.gridMenu.ResumeLayout(false);
             this.downMenu.ResumeLayout(false);
-            this.TxtUsernamePl.ResumeLayout(false);
-            this.TxtUsernamePl.PerformLayout();
+            this.panelSearch.ResumeLayout(false);
+            this.panelSearch.PerformLayout();
             this.dSkinPanel9.ResumeLayout(false);
             this.ResumeLayout(false);
         }

@@ -589,7 +589,7 @@ namespace MiviVio
         /// <param name="e"></param>
         private void rdbColorOpacity_ValueChanged(object sender, EventArgs e)
         {
-            Settings.Default.ColorOpacity = rdbColorOpacity.Value;
+            Settings.Default.ColorOpacity = trackColorOpacity.Value;
             Settings.Default.Save();
             if (!_isInit)
             {
@@ -735,7 +735,7 @@ namespace MiviVio
         private void cmbSelect_Click(object sender, EventArgs e)
         {
             // The menu opens 24 px below the button's left edge.
-            musicMenu.Show(btnSelect, new Point(-1, 24));
+            musicMenu.Show(labSelect, new Point(-1, 24));
         }
 
         /// <summary>

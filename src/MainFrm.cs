@@ -43,7 +43,7 @@ namespace MiviVio {
         private DuiButton btnPlay;
         private DuiButton btnPriv;
         private DSkinTrackBar timeProgress;
-        private DSkinTrackBar panelVolume;
+        private DSkinTrackBar trackVolume;
         private DSkinDragBar dSkinDragBar;
         private DSkinTabControl myMainTab;
         private DSkinTabBar dSkinTabBar1;
@@ -153,7 +153,7 @@ namespace MiviVio {
         private DSkinRadioButton rdbColorPicBtm;
         private DSkinLabel dSkinLabel11;
         private DSkinRadioButton rdbColorPic;
-        private DSkinTrackBar rdbColorOpacity;
+        private DSkinTrackBar trackColorOpacity;
         private DSkinLabel dSkinLabel12;
         private DSkinRadioButton rdbColorPicHeader;
         private DataGridViewTextBoxColumn Column11;
@@ -174,11 +174,11 @@ namespace MiviVio {
         private DataGridViewTextBoxColumn Column2;
         private DataGridViewTextBoxColumn Column1;
         private DSkinButton picLogo;
-        private DSkinPanel TxtUsernamePl;
+        private DSkinPanel panelSearch;
         private DSkinTextBox txtSearch;
         private DSkinPanel dSkinPanel9;
         private DSkinButton cmbSelect;
-        private DSkinLabel btnSelect;
+        private DSkinLabel labSelect;
         private DSkinPanel dSkinPanel10;
         private DSkinCheckBox chbCopy;
         private DSkinLabel dSkinLabel18;
@@ -393,15 +393,15 @@ namespace MiviVio {
                 }
             }
             _currentVolume = Properties.Settings.Default.LastVolume;
-            panelVolume.Value = _currentVolume;
+            trackVolume.Value = _currentVolume;
             _playMode = Properties.Settings.Default.LastPlayMode;
             InitPlayMode();
             _type = Properties.Settings.Default.SearchType;
             for (int i = 0; i < musicMenu.Items.Count; i++) {
                 // Every musicMenu item needs a non-null Tag. If no Tag matches the saved search
-                // type, btnSelect keeps its designer text.
+                // type, labSelect keeps its designer text.
                 if (musicMenu.Items[i].Tag.ToString() == _type) {
-                    btnSelect.Text = musicMenu.Items[i].Text;
+                    labSelect.Text = musicMenu.Items[i].Text;
                 }
             }
             // While DownBase still holds "NorsaZo", the notice is shown and the box displays the
@@ -444,7 +444,7 @@ namespace MiviVio {
             rdbColorPic.Checked = Properties.Settings.Default.MainColorMode == 1;
             rdbColorPicHeader.Checked = Properties.Settings.Default.MainColorMode == 2;
             rdbColorPicBtm.Checked = Properties.Settings.Default.MainColorMode == 3;
-            rdbColorOpacity.Value = Properties.Settings.Default.ColorOpacity;
+            trackColorOpacity.Value = Properties.Settings.Default.ColorOpacity;
             //监视剪切板
             chbCopy.Checked = Properties.Settings.Default.CopySetting;
             //启动更新
@@ -478,7 +478,7 @@ namespace MiviVio {
             var arr = Properties.Settings.Default.UserColor.Split(',');
             Color bc = Color.FromArgb(Convert.ToInt32(arr[0]), Convert.ToInt32(arr[1]), Convert.ToInt32(arr[2]));
 
-            panelVolume.BackColor = dSkinDragBar.BackColor = timeProgress.BackColor = Color.Transparent;
+            trackVolume.BackColor = dSkinDragBar.BackColor = timeProgress.BackColor = Color.Transparent;
             // ColorOpacity becomes the alpha, so the bottom panel and tab bar share one
             // translucency.
             panelBtm.BackColor = Color.FromArgb(Properties.Settings.Default.ColorOpacity, bc.R, bc.G, bc.B);

@@ -121,35 +121,35 @@ namespace MiviVio
             this.dSkinLabel12.TabIndex = 12;
             this.dSkinLabel12.Text = "窗体透明度：";
             // 
-            // rdbColorOpacity
+            // trackColorOpacity
             // 
-            this.rdbColorOpacity.BackColor = Color.Transparent;
-            this.rdbColorOpacity.Cursor = System.Windows.Forms.Cursors.Hand;
-            this.rdbColorOpacity.InnerPadding = 8;
-            this.rdbColorOpacity.IsEllipsePointButton = true;
-            this.rdbColorOpacity.Location = new System.Drawing.Point(115, 114);
-            this.rdbColorOpacity.MainLineBorderColor = Color.White;
-            this.rdbColorOpacity.MainLineBorderWidth = 0;
-            this.rdbColorOpacity.MainLineColorDown = Color.White;
-            this.rdbColorOpacity.MainLineColorUp = Color.Orange;
-            this.rdbColorOpacity.MainLineWidth = 4;
-            this.rdbColorOpacity.Maximum = 155;
-            this.rdbColorOpacity.Minimum = 0;
-            this.rdbColorOpacity.Name = "rdbColorOpacity";
-            this.rdbColorOpacity.Orientation = System.Windows.Forms.Orientation.Horizontal;
-            this.rdbColorOpacity.PointButtonBorderColor = Color.Transparent;
-            this.rdbColorOpacity.PointButtonBorderWidth = 0;
-            this.rdbColorOpacity.PointButtonHoverColor = Color.White;
-            this.rdbColorOpacity.PointButtonHoverImage = global::MiviVio.Properties.Resources.play_progress_btn_click;
-            this.rdbColorOpacity.PointButtonNormalColor = Color.FromArgb(200, 200, 200);
-            this.rdbColorOpacity.PointButtonNormalImage = global::MiviVio.Properties.Resources.scheduleBtn;
-            this.rdbColorOpacity.PointButtonPressColor = Color.FromArgb(100, 100, 100);
-            this.rdbColorOpacity.PointButtonPressImage = global::MiviVio.Properties.Resources.scheduleBtnhover;
-            this.rdbColorOpacity.PointButtonSize = new System.Drawing.Size(10, 10);
-            this.rdbColorOpacity.Size = new System.Drawing.Size(164, 12);
-            this.rdbColorOpacity.TabIndex = 11;
-            this.rdbColorOpacity.Value = 150;
-            this.rdbColorOpacity.ValueChanged += new System.EventHandler(this.rdbColorOpacity_ValueChanged);
+            this.trackColorOpacity.BackColor = Color.Transparent;
+            this.trackColorOpacity.Cursor = System.Windows.Forms.Cursors.Hand;
+            this.trackColorOpacity.InnerPadding = 8;
+            this.trackColorOpacity.IsEllipsePointButton = true;
+            this.trackColorOpacity.Location = new System.Drawing.Point(115, 114);
+            this.trackColorOpacity.MainLineBorderColor = Color.White;
+            this.trackColorOpacity.MainLineBorderWidth = 0;
+            this.trackColorOpacity.MainLineColorDown = Color.White;
+            this.trackColorOpacity.MainLineColorUp = Color.Orange;
+            this.trackColorOpacity.MainLineWidth = 4;
+            this.trackColorOpacity.Maximum = 155;
+            this.trackColorOpacity.Minimum = 0;
+            this.trackColorOpacity.Name = "trackColorOpacity";
+            this.trackColorOpacity.Orientation = System.Windows.Forms.Orientation.Horizontal;
+            this.trackColorOpacity.PointButtonBorderColor = Color.Transparent;
+            this.trackColorOpacity.PointButtonBorderWidth = 0;
+            this.trackColorOpacity.PointButtonHoverColor = Color.White;
+            this.trackColorOpacity.PointButtonHoverImage = global::MiviVio.Properties.Resources.play_progress_btn_click;
+            this.trackColorOpacity.PointButtonNormalColor = Color.FromArgb(200, 200, 200);
+            this.trackColorOpacity.PointButtonNormalImage = global::MiviVio.Properties.Resources.scheduleBtn;
+            this.trackColorOpacity.PointButtonPressColor = Color.FromArgb(100, 100, 100);
+            this.trackColorOpacity.PointButtonPressImage = global::MiviVio.Properties.Resources.scheduleBtnhover;
+            this.trackColorOpacity.PointButtonSize = new System.Drawing.Size(10, 10);
+            this.trackColorOpacity.Size = new System.Drawing.Size(164, 12);
+            this.trackColorOpacity.TabIndex = 11;
+            this.trackColorOpacity.Value = 150;
+            this.trackColorOpacity.ValueChanged += new System.EventHandler(this.rdbColorOpacity_ValueChanged);
             // 
             // rdbColorPic
             // 

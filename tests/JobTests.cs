@@ -230,15 +230,15 @@ namespace MiviVio.Tests
 
             _app.Ui(() =>
             {
-                DSkinTrackBar volume = _app.Field<DSkinTrackBar>("panelVolume");
+                DSkinTrackBar volume = _app.Field<DSkinTrackBar>("trackVolume");
                 App.Click(volume, volume.Width / 2, 5);
             });
-            int level = _app.Ui(() => _app.Field<DSkinTrackBar>("panelVolume").Value);
+            int level = _app.Ui(() => _app.Field<DSkinTrackBar>("trackVolume").Value);
             Assert.InRange(level, 30, 70);
             ClickBar("btnVolume");
-            Assert.Equal(0, _app.Ui(() => _app.Field<DSkinTrackBar>("panelVolume").Value));
+            Assert.Equal(0, _app.Ui(() => _app.Field<DSkinTrackBar>("trackVolume").Value));
             ClickBar("btnVolume");
-            Assert.Equal(level, _app.Ui(() => _app.Field<DSkinTrackBar>("panelVolume").Value));
+            Assert.Equal(level, _app.Ui(() => _app.Field<DSkinTrackBar>("trackVolume").Value));
             Assert.Equal(level, _app.Field<int>("_currentVolume"));
         }
 
@@ -475,7 +475,7 @@ namespace MiviVio.Tests
 
             _app.Ui(() =>
             {
-                DSkinTrackBar opacity = _app.Field<DSkinTrackBar>("rdbColorOpacity");
+                DSkinTrackBar opacity = _app.Field<DSkinTrackBar>("trackColorOpacity");
                 App.Click(opacity, opacity.Width / 2, 5);
             });
             int alpha = Settings.Default.ColorOpacity;

@@ -46,9 +46,9 @@ namespace MiviVio.Tests
                 {
                     Assert.Equal("程序根目录\\Music", Control<Control>(app, "txtDownBase").Text);
                     Assert.Equal("月光 剪切板", Control<Control>(app, "txtSearch").Text);
-                    Assert.Equal("酷我音乐", Control<Control>(app, "btnSelect").Text);
+                    Assert.Equal("酷我音乐", Control<Control>(app, "labSelect").Text);
                     Assert.Equal("随机播放", app.Field<DuiLabel>("labPlayMode").Text);
-                    Assert.Equal(30, Control<DSkinTrackBar>(app, "panelVolume").Value);
+                    Assert.Equal(30, Control<DSkinTrackBar>(app, "trackVolume").Value);
                     Assert.Equal(5, Control<NumericUpDown>(app, "txtDownMax").Value);
                     Assert.True(Control<RadioButton>(app, "rdbDownUser").Checked);
                     Assert.True(Control<RadioButton>(app, "rdbListen320").Checked);
@@ -132,7 +132,7 @@ namespace MiviVio.Tests
                     Assert.All(radios, radio => Assert.True(Control<RadioButton>(app, radio).Checked, radio));
                     Assert.All(texts, text => Assert.Equal(text.Item2, Control<Control>(app, text.Item1).Text));
                     Assert.Equal(4, Control<NumericUpDown>(app, "txtDownMax").Value);
-                    Assert.Equal("虾米音乐", Control<Control>(app, "btnSelect").Text);
+                    Assert.Equal("虾米音乐", Control<Control>(app, "labSelect").Text);
                 });
             }
             CommonHelper.UseProxy = false;
