@@ -35,7 +35,7 @@ namespace MiviVio
         /// <summary>
         ///     调节音量
         /// </summary>
-        private void panelVolume_ValueChanged(object sender, EventArgs e)
+        private void trackVolume_ValueChanged(object sender, EventArgs e)
         {
             // While muted, slider changes leave the channel and the remembered volume alone. This
             // is what lets unmuting bring back the level from before the mute.

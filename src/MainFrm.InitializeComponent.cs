@@ -431,7 +431,7 @@ namespace MiviVio
             this.trackVolume.Size = new System.Drawing.Size(111, 12);
             this.trackVolume.TabIndex = 7;
             this.trackVolume.Value = 80;
-            this.trackVolume.ValueChanged += new System.EventHandler(this.panelVolume_ValueChanged);
+            this.trackVolume.ValueChanged += new System.EventHandler(this.trackVolume_ValueChanged);
             // 
             // dSkinDragBar
             // 

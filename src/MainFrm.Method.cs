@@ -587,7 +587,7 @@ namespace MiviVio
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        private void rdbColorOpacity_ValueChanged(object sender, EventArgs e)
+        private void trackColorOpacity_ValueChanged(object sender, EventArgs e)
         {
             Settings.Default.ColorOpacity = trackColorOpacity.Value;
             Settings.Default.Save();

@@ -149,7 +149,7 @@ namespace MiviVio
             this.trackColorOpacity.Size = new System.Drawing.Size(164, 12);
             this.trackColorOpacity.TabIndex = 11;
             this.trackColorOpacity.Value = 150;
-            this.trackColorOpacity.ValueChanged += new System.EventHandler(this.rdbColorOpacity_ValueChanged);
+            this.trackColorOpacity.ValueChanged += new System.EventHandler(this.trackColorOpacity_ValueChanged);
             // 
             // rdbColorPic
             // 
